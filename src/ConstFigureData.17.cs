@@ -227,14 +227,14 @@ namespace GraphicFigureTest
                     }
 
                     fig = 2;
-                    // Spokes here run from the first ring in slot 1 inward to the centre read at
-                    // circlecup_peaks_xyz[2][0][0], matching the outside-to-center order.
+                    // Spokes here run from the innermost ring in slot 1 (the last, in the
+                    // outside-to-center order) to the centre read at circlecup_peaks_xyz[2][0][0].
                     circlecup_lines_xyz[fig] = new float[1][][][];
                     circlecup_lines_xyz[fig][0] = new float[i_circle_parm][][];
                     for (index_circle = 0; index_circle < i_circle_parm; index_circle++)
                     {
                         circlecup_lines_xyz[fig][0][index_circle] = new float[2][];
-                        FigureUtilCommon.ArrayNewCopyFloat3(ref circlecup_lines_xyz[fig][0][index_circle][0], circlecup_peaks_xyz[1][0][index_circle]);
+                        FigureUtilCommon.ArrayNewCopyFloat3(ref circlecup_lines_xyz[fig][0][index_circle][0], circlecup_peaks_xyz[1][i_en_parm - 1][index_circle]);
                         FigureUtilCommon.ArrayNewCopyFloat3(ref circlecup_lines_xyz[fig][0][index_circle][1], circlecup_peaks_xyz[2][0][0]);
                         circlecup_lines_xyz_count += 6;
                     }

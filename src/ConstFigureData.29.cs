@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;// MarshalAs 属性
 
 namespace GraphicFigureTest
 {
-    sealed class ConstFigureData
+    sealed partial class ConstFigureData
     {
         //-----------------------------------------------------------------
         // 両側延長-錘体線座標配列の生成

@@ -1,5 +1,5 @@
 namespace GraphicFigureTest {
-	internal sealed class ConstFigureData {
+	internal sealed partial class ConstFigureData {
 		/// <summary>
 		/// Fills the four triangle groups of one half of a sphere or ellipsoid from a grid of
 		/// surface points. Output shape is [group][band][column][triangle][corner] and then one xyz

@@ -1022,4 +1022,44 @@ namespace GraphicFigureTest
         }
 
     }
+
+    /// <summary>
+    /// The program's native-memory module: the holders' _parm buffers are allocated here, and each
+    /// holder's Dispose hands them back to delete. delete of a null pointer does nothing.
+    /// </summary>
+    sealed class Module1
+    {
+        // Buffers allocated here and not yet deleted.
+        static public int buffer_count;
+
+        static public unsafe float* new_float(int count)
+        {
+            buffer_count++;
+            return (float*)Marshal.AllocHGlobal(count * sizeof(float));
+        }
+
+        static public unsafe int* new_int(int count)
+        {
+            buffer_count++;
+            return (int*)Marshal.AllocHGlobal(count * sizeof(int));
+        }
+
+        static public unsafe void delete(float* parm)
+        {
+            if (parm != null)
+            {
+                buffer_count--;
+                Marshal.FreeHGlobal((IntPtr)parm);
+            }
+        }
+
+        static public unsafe void delete(int* parm)
+        {
+            if (parm != null)
+            {
+                buffer_count--;
+                Marshal.FreeHGlobal((IntPtr)parm);
+            }
+        }
+    }
 }

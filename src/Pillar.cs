@@ -70,7 +70,7 @@ namespace GraphicFigureTest
             Module1.delete(pillar_peaks_xyz_parm);
             Module1.delete(pillar_peaks_index_parm);
             Module1.delete(pillar_peaks_color_parm);
-            pillar_lines_xyz = null;
+            Module1.delete(pillar_lines_xyz_parm);
             Module1.delete(pillar_lines_index_parm);
 
             Module1.delete(pillar_lines_color_parm);

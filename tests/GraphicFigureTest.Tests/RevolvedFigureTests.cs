@@ -1,0 +1,127 @@
+using System;
+using Xunit;
+
+namespace GraphicFigureTest.Tests
+{
+    /// <summary>
+    /// Figures turned round the y axis: cones, funnels, cups, tubes, boards and balls.
+    /// </summary>
+    public class RevolvedFigureTests
+    {
+        static double axis_distance(float[] p)
+        {
+            return Math.Sqrt(p[0] * p[0] + p[2] * p[2]);
+        }
+
+        [Fact]
+        public void Funnel_is_a_cone_pointing_up_or_down()
+        {
+            foreach (bool upper in new[] { true, false })
+            {
+                using (Shape s = new Shape("Funnel", "upper=" + upper))
+                {
+                    foreach (float[] p in s.peaks)
+                    {
+                        double expected = upper ? 1 - p[1] / 2 : p[1] / 2;
+                        Assert.Equal(expected, axis_distance(p), 4);
+                    }
+                    s.assert_lines_on_triangles();
+                }
+            }
+        }
+
+        [Fact]
+        public void both_Cone_is_two_cones_on_one_rim()
+        {
+            using (Shape s = new Shape("both_Cone"))
+            {
+                foreach (float[] p in s.peaks)
+                {
+                    Assert.True(Math.Abs(axis_distance(p) - (1 - p[1] / 2)) < Shape.tolerance
+                             || Math.Abs(axis_distance(p) - (1 - p[1])) < Shape.tolerance, string.Join(", ", p));
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void Ellipticalball_is_a_closed_ellipsoid()
+        {
+            using (Shape s = new Shape("Ellipticalball"))
+            {
+                foreach (float[] p in s.peaks)
+                {
+                    Assert.Equal(1, p[0] * p[0] / 4 + p[1] * p[1] + p[2] * p[2] / 4, 4);
+                }
+                s.assert_closed();
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void Thincircleboard_is_a_flat_disc()
+        {
+            using (Shape s = new Shape("Thincircleboard"))
+            {
+                double rim = 0;
+                foreach (float[] p in s.peaks)
+                {
+                    Assert.Equal(0, p[1], 5);
+                    rim = Math.Max(rim, axis_distance(p));
+                }
+                Assert.Equal(2, rim, 4);
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void mixed_Thincircleboard_turns_its_discs_about_the_z_axis()
+        {
+            using (Shape s = new Shape("mixed_Thincircleboard"))
+            {
+                int per_disc = s.peaks.Length / 4;
+                for (int i = 0; i < s.peaks.Length; i++)
+                {
+                    double angle = (i / per_disc) * Math.PI / 4;
+                    float[] p = s.peaks[i];
+                    Assert.Equal(0, p[1] * Math.Cos(angle) - p[0] * Math.Sin(angle), 4);
+                    Assert.True(Shape.length(p) < 2 + Shape.tolerance);
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void Straighttube_is_a_tube_round_the_y_axis()
+        {
+            using (Shape s = new Shape("Straighttube"))
+            {
+                foreach (float[] p in s.peaks)
+                {
+                    Assert.Equal(1, axis_distance(p), 4);
+                    Assert.True(Math.Abs(p[1]) < 1 + Shape.tolerance);
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void Circlecup_is_a_wall_with_one_floor()
+        {
+            foreach (bool upper in new[] { true, false })
+            {
+                using (Shape s = new Shape("Circlecup", "upper=" + upper))
+                {
+                    float floor = upper ? 2 : -2;
+                    foreach (float[] p in s.peaks)
+                    {
+                        bool on_wall = Math.Abs(axis_distance(p) - 2) < Shape.tolerance && Math.Abs(p[1]) < 2 + Shape.tolerance;
+                        bool on_floor = Math.Abs(p[1] - floor) < Shape.tolerance && axis_distance(p) < 2 + Shape.tolerance;
+                        Assert.True(on_wall || on_floor, string.Join(", ", p));
+                    }
+                    s.assert_lines_on_triangles();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace GraphicFigureTest.Tests
+{
+    /// <summary>
+    /// Figures whose parts sit on a sphere or a ring.
+    /// </summary>
+    public class SphereFigureTests
+    {
+        /// <summary>
+        /// The peaks come in sections of per_section points, each a circle of radius r_tube
+        /// round its centre; returns the centres.
+        /// </summary>
+        static float[][] tube_sections(Shape s, int per_section, double r_tube)
+        {
+            float[][] centres = new float[s.peaks.Length / per_section][];
+            for (int n = 0; n < centres.Length; n++)
+            {
+                float[][] section = s.peaks.Skip(n * per_section).Take(per_section).ToArray();
+                centres[n] = new float[3];
+                for (int k = 0; k < 3; k++)
+                {
+                    centres[n][k] = section.Average(p => p[k]);
+                }
+                foreach (float[] p in section)
+                {
+                    Assert.Equal(r_tube, Shape.distance(p, centres[n]), 3);
+                }
+            }
+            return centres;
+        }
+
+        [Fact]
+        public void sphered_Thincircleboards_lays_discs_on_the_sphere()
+        {
+            using (Shape s = new Shape("sphered_Thincircleboards"))
+            {
+                double rim = Math.Sqrt(2 * 2 + 0.3 * 0.3);
+                int centres = 0;
+                foreach (float[] p in s.peaks)
+                {
+                    double d = Shape.length(p);
+                    Assert.True(Math.Abs(d - 2) < Shape.tolerance || Math.Abs(d - rim) < Shape.tolerance, d.ToString());
+                    centres += Math.Abs(d - 2) < Shape.tolerance ? 1 : 0;
+                }
+                Assert.Equal(26, centres);
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void sphered_Tubes_stand_tubes_out_of_the_sphere()
+        {
+            using (Shape s = new Shape("sphered_Tubes"))
+            {
+                Assert.Equal(26 * 24, s.peaks.Length);
+                for (int n = 0; n < 26; n++)
+                {
+                    float[][] tube = s.peaks.Skip(n * 24).Take(24).ToArray();
+                    double[] axis = new double[3];
+                    for (int k = 0; k < 3; k++)
+                    {
+                        axis[k] = tube.Average(p => p[k]);
+                    }
+                    double axis_length = Math.Sqrt(axis.Sum(a => a * a));
+                    foreach (float[] p in tube)
+                    {
+                        double along = (p[0] * axis[0] + p[1] * axis[1] + p[2] * axis[2]) / axis_length;
+                        Assert.InRange(along, 2 - Shape.tolerance, 2.5 + Shape.tolerance);
+                        Assert.Equal(0.2, Math.Sqrt(Shape.length(p) * Shape.length(p) - along * along), 3);
+                    }
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void Spiraltubering_winds_a_tube_round_a_ring()
+        {
+            using (Shape s = new Shape("Spiraltubering"))
+            {
+                foreach (float[] c in tube_sections(s, 6, 0.5))
+                {
+                    double from_ring = Math.Sqrt(Math.Pow(Math.Sqrt(c[0] * c[0] + c[2] * c[2]) - 10, 2) + c[1] * c[1]);
+                    Assert.Equal(2, from_ring, 3);
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void Conecoiledtube_coils_a_tube_on_a_cone()
+        {
+            using (Shape s = new Shape("Conecoiledtube"))
+            {
+                foreach (float[] c in tube_sections(s, 8, 0.5))
+                {
+                    Assert.Equal(5 * (1 - c[1] / 10), Math.Sqrt(c[0] * c[0] + c[2] * c[2]), 3);
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void Spherecoiledtube_coils_a_tube_on_a_sphere()
+        {
+            using (Shape s = new Shape("Spherecoiledtube"))
+            {
+                foreach (float[] c in tube_sections(s, 8, 0.5))
+                {
+                    Assert.Equal(5, Shape.length(c), 3);
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using FigureGui;
+using Xunit;
+
+namespace GraphicFigureTest.Tests
+{
+    public unsafe class StartTests
+    {
+        /// <summary>
+        /// Runs the call with a timer that, ticking inside a message box's modal loop, closes the
+        /// box; returns the box's caption, or null when no box showed.
+        /// </summary>
+        static string close_message_box(Action call)
+        {
+            string caption = null;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        caption = form.Text;
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                call();
+            }
+            return caption;
+        }
+
+        [Fact]
+        public void typed_numbers_are_checked()
+        {
+            int count = 0;
+            float size = 0;
+            bool ok = false;
+            Assert.Null(close_message_box(() => ok = FigureUtilCommon.ParseCheckInt32(" 12 ", ref count)));
+            Assert.True(ok);
+            Assert.Equal(12, count);
+            Assert.Null(close_message_box(() => ok = FigureUtilCommon.ParseCheckFloat("1.5e-1", ref size)));
+            Assert.True(ok);
+            Assert.Equal(0.15f, size);
+
+            Assert.Equal("入力チェック", close_message_box(() => ok = FigureUtilCommon.ParseCheckInt32("  ", ref count)));
+            Assert.False(ok);
+            Assert.Equal("入力チェック", close_message_box(() => ok = FigureUtilCommon.ParseCheckFloat("1 5", ref size)));
+            Assert.False(ok);
+        }
+
+        [Fact]
+        public void a_refused_box_builds_nothing()
+        {
+            FigureEntry funnel = FigureCatalog.find("Funnel");
+            using (Shape shown = new Shape("Straighttube"))
+            {
+                FigureValues v = new FigureValues();
+                Assert.Equal("入力チェック", close_message_box(() => v = FigureMaker.check_values(funnel, new[] { "True", "1", "2", "", "4" })));
+                Assert.Null(v);
+                Assert.IsType<Straighttube>(shown.maker.figure);
+            }
+        }
+
+        [Fact]
+        public void colours_are_spread_over_the_slots()
+        {
+            float[][] palette = { new float[] { 1, 0, 0, 1 }, new float[] { 0, 1, 0, 1 }, new float[] { 0, 0, 1, 1 } };
+            float[][] color = null;
+            int color_count = 0;
+            Assert.True(FigureUtilCommon.ColorDispatch(7, palette, ref color, ref color_count));
+            Assert.Equal(28, color_count);
+            Assert.Equal(new[] { palette[0], palette[1], palette[2], palette[0], palette[1], palette[2], palette[0] }, color);
+
+            FigureUtilCommon.ColorDispatch(2, null, ref color, ref color_count);
+            Assert.Equal(new[] { new[] { 0.5f, 0.5f, 0.5f, 0f }, new[] { 0.5f, 0.5f, 0.5f, 0f } }, color);
+            FigureUtilCommon.ColorDispatch(1, new float[0][], ref color, ref color_count);
+            Assert.Equal(new[] { new[] { 1f, 1f, 1f, 0f } }, color);
+        }
+
+        [Fact]
+        public void the_hand_off_copies_the_lines_and_dispose_releases_them()
+        {
+            int before = Module1.buffer_count;
+            Shape pillar = new Shape("Pillar");
+            Pillar f = (Pillar)pillar.holder;
+            Assert.Equal(before + 6, Module1.buffer_count);
+
+            Assert.Equal(pillar.stored("pillar_lines_xyz"), Shape.native(f.pillar_lines_xyz_parm, f.pillar_lines_xyz_count));
+            Assert.Equal(f.pillar_lines_xyz_count / 3, f.pillar_lines_index_count);
+            for (int i = 0; i < f.pillar_lines_index_count; i++)
+            {
+                Assert.Equal(i, f.pillar_lines_index_parm[i]);
+            }
+            Assert.Equal(f.pillar_lines_index_count * 4, f.pillar_lines_color_count);
+            Assert.Equal(f.pillar_lines_color[1][0], f.pillar_lines_color_parm[4]);
+
+            pillar.Dispose();
+            Assert.Equal(before, Module1.buffer_count);
+        }
+    }
+}
