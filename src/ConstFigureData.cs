@@ -10,46 +10,46 @@ namespace GraphicFigureTest
         // 正六面体の線
         public static int[][][] cube_line_pointer =
         {
-            new int[2][]{ new int [2]{2,1},new int [2]{2,3} },
-            new int[2][]{ new int [2]{2,1},new int [2]{3,0} },
-            new int[2][]{ new int [2]{2,0},new int [2]{2,1} },
-            new int[2][]{ new int [2]{2,0},new int [2]{2,3} },
-            new int[2][]{ new int [2]{3,1},new int [2]{2,3} },
-            new int[2][]{ new int [2]{3,1},new int [2]{3,0} },
-            new int[2][]{ new int [2]{3,0},new int [2]{3,1} },
-            new int[2][]{ new int [2]{3,0},new int [2]{2,3} },
-            new int[2][]{ new int [2]{5,1},new int [2]{2,2} },
-            new int[2][]{ new int [2]{5,2},new int [2]{3,0} },
-            new int[2][]{ new int [2]{4,1},new int [2]{3,2} },
-            new int[2][]{ new int [2]{4,2},new int [2]{2,0} }
+            new int[2][]{ new int [2]{0,0},new int [2]{0,1} },
+            new int[2][]{ new int [2]{0,1},new int [2]{0,2} },
+            new int[2][]{ new int [2]{0,2},new int [2]{0,3} },
+            new int[2][]{ new int [2]{0,3},new int [2]{0,0} },
+            new int[2][]{ new int [2]{1,0},new int [2]{1,1} },
+            new int[2][]{ new int [2]{1,1},new int [2]{1,2} },
+            new int[2][]{ new int [2]{1,2},new int [2]{1,3} },
+            new int[2][]{ new int [2]{1,3},new int [2]{1,0} },
+            new int[2][]{ new int [2]{0,0},new int [2]{1,0} },
+            new int[2][]{ new int [2]{0,1},new int [2]{1,1} },
+            new int[2][]{ new int [2]{0,2},new int [2]{1,2} },
+            new int[2][]{ new int [2]{0,3},new int [2]{1,3} }
         };
 
         // 正六面体の面
         public static int[][][][] cube_triangle_pointer =
         {
             new int[2][][]{ 
-                new int[3][]{ new int[2]{2,1},new int[2]{2,3},new int[2]{3,1} },
-                new int[3][]{ new int[2]{3,0},new int[2]{2,3},new int[2]{3,1} } },
+                new int[3][]{ new int[2]{0,0},new int[2]{0,1},new int[2]{0,2} },
+                new int[3][]{ new int[2]{0,2},new int[2]{0,3},new int[2]{0,0} } },
 
             new int[2][][]{ 
-                new int[3][]{ new int[2]{2,1},new int[2]{2,3},new int[2]{3,1} },
-                new int[3][]{ new int[2]{3,0},new int[2]{2,3},new int[2]{3,1} } },
+                new int[3][]{ new int[2]{1,0},new int[2]{1,3},new int[2]{1,2} },
+                new int[3][]{ new int[2]{1,2},new int[2]{1,1},new int[2]{1,0} } },
 
             new int[2][][]{ 
-                new int[3][]{ new int[2]{2,0},new int[2]{2,1},new int[2]{3,0} },
-                new int[3][]{ new int[2]{3,1},new int[2]{2,1},new int[2]{3,0} } },
+                new int[3][]{ new int[2]{0,0},new int[2]{1,0},new int[2]{1,1} },
+                new int[3][]{ new int[2]{1,1},new int[2]{0,1},new int[2]{0,0} } },
 
             new int[2][][]{ 
-                new int[3][]{ new int[2]{2,0},new int[2]{2,1},new int[2]{3,0} },
-                new int[3][]{ new int[2]{3,1},new int[2]{2,1},new int[2]{3,0} } },
+                new int[3][]{ new int[2]{0,1},new int[2]{1,1},new int[2]{1,2} },
+                new int[3][]{ new int[2]{1,2},new int[2]{0,2},new int[2]{0,1} } },
 
             new int[2][][]{ 
-                new int[3][]{ new int[2]{2,1},new int[2]{2,0},new int[2]{3,1} },
-                new int[3][]{ new int[2]{2,3},new int[2]{2,0},new int[2]{3,1} } },
+                new int[3][]{ new int[2]{0,2},new int[2]{1,2},new int[2]{1,3} },
+                new int[3][]{ new int[2]{1,3},new int[2]{0,3},new int[2]{0,2} } },
 
             new int[2][][]{ 
-                new int[3][]{ new int[2]{2,1},new int[2]{2,0},new int[2]{3,1} },
-                new int[3][]{ new int[2]{2,3},new int[2]{2,0},new int[2]{3,1} } }
+                new int[3][]{ new int[2]{0,3},new int[2]{1,3},new int[2]{1,0} },
+                new int[3][]{ new int[2]{1,0},new int[2]{0,0},new int[2]{0,3} } }
         };
 
         #endregion
@@ -59,19 +59,19 @@ namespace GraphicFigureTest
         // 正四面体の面
         public static int[][] tetra_pointer =
         {
-            new int[3]{ 0,5,1 },
-            new int[3]{ 0,2,5 },
+            new int[3]{ 0,3,1 },
+            new int[3]{ 0,2,3 },
             new int[3]{ 0,1,2 },
-            new int[3]{ 1,5,2 }
+            new int[3]{ 1,3,2 }
         };
 
         // 正四面体の線
         public static int[][] tetra_line_pointer =
         {
-            new int[2]{ 0,5 },new int[2]{ 0,2 },
+            new int[2]{ 0,3 },new int[2]{ 0,2 },
             new int[2]{ 0,1 },
-            new int[2]{ 1,5 },new int[2]{ 1,2 },
-            new int[2]{ 5,2 }
+            new int[2]{ 1,3 },new int[2]{ 1,2 },
+            new int[2]{ 3,2 }
         };
 
         // 面上の整数値xy変換の場所
@@ -89,9 +89,9 @@ namespace GraphicFigureTest
         // 正八面体の線
         public static int[][] octa_line_pointer =
         {
-            new int[2]{ 0,5 },new int[2]{ 0,2 },
-            new int[2]{ 0,1 },
-            new int[2]{ 1,5 },
+            new int[2]{ 0,3 },new int[2]{ 0,2 },
+            new int[2]{ 0,1 },new int[2]{ 0,4 },
+            new int[2]{ 1,5 },new int[2]{ 1,2 },
             new int[2]{ 1,4 },
             new int[2]{ 2,5 },
             new int[2]{ 2,3 },
@@ -102,14 +102,14 @@ namespace GraphicFigureTest
         // 正八面体の面
         public static int[][] octa_triangle_pointer =
         {
-            new int[3]{ 0,5,1 },
-            new int[3]{ 0,2,5 },
-            new int[3]{ 0,3,2 },
-            new int[3]{ 0,1,3 },
-            new int[3]{ 1,5,4 },
-            new int[3]{ 2,4,5 },
-            new int[3]{ 3,4,2 },
-            new int[3]{ 1,4,3 }
+            new int[3]{ 0,1,2 },
+            new int[3]{ 0,2,3 },
+            new int[3]{ 0,3,4 },
+            new int[3]{ 0,4,1 },
+            new int[3]{ 5,2,1 },
+            new int[3]{ 5,3,2 },
+            new int[3]{ 5,4,3 },
+            new int[3]{ 5,1,4 }
         };
 
         #endregion
@@ -119,18 +119,18 @@ namespace GraphicFigureTest
         // 正六面体四角錐４個合成体の線
         public static int[][] cube_pyramid_line_pointer =
         {
-            new int[2]{ 0,1 },new int[2]{ 0,2 },
-            new int[2]{ 0,3 },new int[2]{ 0,4 },
-            new int[2]{ 1,4 },new int[2]{ 1,5 },
-            new int[2]{ 2,4 },new int[2]{ 2,5 },
-            new int[2]{ 3,4 },new int[2]{ 3,5 }, new int[2]{ 3,9 },new int[2]{ 3,13 },
-            new int[2]{ 8,1 },new int[2]{ 12,1 },
+            new int[2]{ 0,1 },new int[2]{ 0,5 },
+            new int[2]{ 0,3 },new int[2]{ 7,4 },
+            new int[2]{ 1,4 },new int[2]{ 4,5 },
+            new int[2]{ 2,7 },new int[2]{ 6,5 },
+            new int[2]{ 3,6 },new int[2]{ 3,2 }, new int[2]{ 3,11 },new int[2]{ 6,7 },
+            new int[2]{ 8,1 },new int[2]{ 2,1 },
             new int[2]{ 8,2 },new int[2]{ 9,2},
-            new int[2]{ 8,4},new int[2]{ 10,4 },new int[2]{ 12,4 },new int[2]{ 13,4 },
-            new int[2]{ 8,5},new int[2]{ 10,5},new int[2]{ 12,5},new int[2]{ 13,5 },
-            new int[2]{ 8,6},new int[2]{ 10,6},new int[2]{9,7 },new int[2]{ 13,7 },
-            new int[2]{ 8,9},new int[2]{ 12,9},new int[2]{ 8,10},new int[2]{ 10,10 },
-            new int[2]{9,11 },new int[2]{ 13,11 },new int[2]{ 12,13 },new int[2]{ 13,13 }
+            new int[2]{ 9,4},new int[2]{ 10,4 },new int[2]{ 12,6 },new int[2]{ 13,4 },
+            new int[2]{ 11,5},new int[2]{ 10,5},new int[2]{ 12,3},new int[2]{ 13,5 },
+            new int[2]{ 11,6},new int[2]{ 10,6},new int[2]{9,7 },new int[2]{ 13,1 },
+            new int[2]{ 8,3},new int[2]{ 12,7},new int[2]{ 8,0},new int[2]{ 10,7 },
+            new int[2]{9,1 },new int[2]{ 0,11 },new int[2]{ 12,2 },new int[2]{ 13,0 }
         };
 
         // 正六面体四角錐４個合成体の面
@@ -140,41 +140,41 @@ namespace GraphicFigureTest
 
             new int[4][]{ 
                 // 三角形１
-                new int[3]{ 0,1,2 },
-                new int[3]{ 0,1,3 },
-                new int[3]{ 0,4,3 },
-                new int[3]{ 0,2,5 } },
+                new int[3]{ 8,0,1 },
+                new int[3]{ 8,1,2 },
+                new int[3]{ 8,2,3 },
+                new int[3]{ 8,3,0 } },
 
              new int[4][]{ 
                 // 三角形１
-                new int[3]{ 0,1,2 },
-                new int[3]{ 0,1,3 },
-                new int[3]{ 0,4,3 },
-                new int[3]{ 0,2,5 } },
+                new int[3]{ 9,1,4 },
+                new int[3]{ 9,4,7 },
+                new int[3]{ 9,7,2 },
+                new int[3]{ 9,2,1 } },
 
             new int[4][]{ 
-                new int[3]{ 0,1,3 },
-                new int[3]{ 0,1,2 },
-                new int[3]{ 0,4,3 },
-                new int[3]{ 0,2,5 } },
+                new int[3]{ 10,4,5 },
+                new int[3]{ 10,5,6 },
+                new int[3]{ 10,6,7 },
+                new int[3]{ 10,7,4 } },
 
              new int[4][]{ 
-                new int[3]{ 0,1,3 },
-                new int[3]{ 0,1,2 },
-                new int[3]{ 0,4,3 },
-                new int[3]{ 0,2,5 } },
+                new int[3]{ 11,5,0 },
+                new int[3]{ 11,0,3 },
+                new int[3]{ 11,3,6 },
+                new int[3]{ 11,6,5 } },
 
             new int[4][]{ 
-                new int[3]{ 0,1,2 },
-                new int[3]{ 0,1,3 },
-                new int[3]{ 0,4,2 },
-                new int[3]{ 0,2,5 } },
+                new int[3]{ 12,3,2 },
+                new int[3]{ 12,2,7 },
+                new int[3]{ 12,7,6 },
+                new int[3]{ 12,6,3 } },
 
              new int[4][]{ 
-                new int[3]{ 0,1,2 },
-                new int[3]{ 0,1,3 },
-                new int[3]{ 0,4,2 },
-                new int[3]{ 0,2,5 } }
+                new int[3]{ 13,0,5 },
+                new int[3]{ 13,5,4 },
+                new int[3]{ 13,4,1 },
+                new int[3]{ 13,1,0 } }
         };
 
         #endregion
@@ -184,20 +184,20 @@ namespace GraphicFigureTest
         // 正４面体の面
         public static int[][] combined_tetrahedron_pointer =
         {
-            new int[3]{ 0,1,2 },
-            new int[3]{ 0,1,3 },
-            new int[3]{ 0,4,2 },
-            new int[3]{ 0,4,3 },
+            new int[3]{ 4,0,3 },
+            new int[3]{ 4,3,1 },
+            new int[3]{ 4,1,0 },
+            new int[3]{ 5,0,1 },
 
-            new int[3]{ 1,5,6 },
-            new int[3]{ 1,5,7 },
-            new int[3]{ 1,6,2 },
-            new int[3]{ 1,7,3 },
+            new int[3]{ 5,1,2 },
+            new int[3]{ 5,2,0 },
+            new int[3]{ 6,0,2 },
+            new int[3]{ 6,2,3 },
             
-            new int[3]{ 4,5,8 },
-            new int[3]{ 4,5,7 },
-            new int[3]{ 4,8,2 },
-            new int[3]{ 4,7,3 },
+            new int[3]{ 6,3,0 },
+            new int[3]{ 7,1,3 },
+            new int[3]{ 7,3,2 },
+            new int[3]{ 7,2,1 },
 
             new int[3]{ 1,6,9 },
             new int[3]{ 1,7,9 },
@@ -221,15 +221,15 @@ namespace GraphicFigureTest
             new int[2]{ 0,1 },new int[2]{ 0,2 },
             new int[2]{ 0,3 },new int[2]{ 0,4 },
             new int[2]{ 1,2 },new int[2]{ 1,3 },
-            new int[2]{ 2,4 },new int[2]{ 3,4 },
+            new int[2]{ 2,3 },new int[2]{ 3,4 },
             
-            new int[2]{ 1,5 },new int[2]{ 1,6 },
-            new int[2]{ 1,7 },new int[2]{ 5,6 },
-            new int[2]{ 5,7 },new int[2]{ 2,6 },
+            new int[2]{ 1,5 },new int[2]{ 0,6 },
+            new int[2]{ 1,7 },new int[2]{ 3,6 },
+            new int[2]{ 5,0 },new int[2]{ 2,6 },
             new int[2]{ 3,7 },
             
-            new int[2]{4,5 },new int[2]{4,8 },
-            new int[2]{7,5 },new int[2]{7,4 },
+            new int[2]{2,5 },new int[2]{4,1 },
+            new int[2]{7,2 },new int[2]{7,4 },
             new int[2]{8,5 },new int[2]{8,2 },
             
             new int[2]{1,6 },new int[2]{1,7 },
@@ -1347,7 +1347,7 @@ namespace GraphicFigureTest
             regular_tetrahedron_peaks_xyz_count += 3;
 
             // 下の３つのコーナー
-            float tetara_peaks_r = (float)((0 - gaisetsu_r) * 0.5);
+            float tetara_peaks_r = (float)(0 - naisetsu_r);
             // The fourth argument, 1, is passed as the starting slot, so the apex at slot 0 is not
             // overwritten.
             iret = ConstFigureCommon.get_peaks_flat_triangle(a, tetara_peaks_r, 1, ref regular_tetrahedron_peaks_xyz, ref temp_count);
@@ -1357,9 +1357,8 @@ namespace GraphicFigureTest
         }
 
         /// <summary>
-        /// Copies out 6 edges by the indices in tetra_line_pointer. Those tables use index 5
-        /// alongside 0 to 2, so the peaks array must be large enough for every index they name. The
-        /// count adds 6 floats per edge.
+        /// Copies out 6 edges by the indices in tetra_line_pointer, which name the peaks 0 to 3.
+        /// The count adds 6 floats per edge.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool regular_tetrahedron_lines_xyz_generate(float[][] regular_tetrahedron_peaks_xyz, ref float[][][] regular_tetrahedron_lines_xyz, ref int regular_tetrahedron_lines_xyz_count)
@@ -1748,11 +1747,12 @@ namespace GraphicFigureTest
             if (LengthIsGaisetsu == false)
             {
                 // e is the edge length. b is the inner tetrahedron's circumscribed radius
-                // (e·√6/4), c is its inscribed radius (e·√6/12), and d = b·√3/2.
+                // (e·√6/4), c is its inscribed radius (e·√6/12), and d = b·2√2/3 is the radius of
+                // the ring its base stands on.
                 e = parm_r;
                 b = (float)(e / 4.0 * 2.4494898319244385);
                 naisetsu_r = c = (float)(e / 12.0 * 2.4494898319244385);
-                d = (float)(b * 0.8660253882408142);
+                d = (float)(b * 0.9428090453147888);
 
                 // 外接円半径
                 float bc = (float)((double)b + c);
@@ -1768,42 +1768,42 @@ namespace GraphicFigureTest
                 // caller's inscribed radius passes through unchanged.
                 e = (float)(a * 2.0 / 5.0 * 2.4494898319244385);
                 b = (float)(e / 4.0 * 2.4494898319244385);
-                d = (float)(b * 0.8660253882408142);
+                d = (float)(b * 0.9428090453147888);
 
                 gaisetsu_r = a;
             }
 
             // Slots 0 to 3 form the inner tetrahedron: an apex at +b, then three points at y =
-            // −b/2.
+            // −b/3.
             combined_tetrahedron_peaks_xyz[0][0] = 0f;
             combined_tetrahedron_peaks_xyz[0][1] = b;
             combined_tetrahedron_peaks_xyz[0][2] = 0f;
 
             combined_tetrahedron_peaks_xyz[1][0] = (float)(0.0 - d * 0.8660253882408142);
-            combined_tetrahedron_peaks_xyz[1][1] = (float)(0.0 - b * 0.5);
+            combined_tetrahedron_peaks_xyz[1][1] = (float)(0.0 - b / 3.0);
             combined_tetrahedron_peaks_xyz[1][2] = (float)(d * 0.5);
 
             combined_tetrahedron_peaks_xyz[2][0] = (float)(d * 0.8660253882408142);
-            combined_tetrahedron_peaks_xyz[2][1] = (float)(0.0 - b * 0.5);
+            combined_tetrahedron_peaks_xyz[2][1] = (float)(0.0 - b / 3.0);
             combined_tetrahedron_peaks_xyz[2][2] = (float)(d * 0.5);
 
             combined_tetrahedron_peaks_xyz[3][0] = 0f;
-            combined_tetrahedron_peaks_xyz[3][1] = (float)(0 - b * 0.5);
+            combined_tetrahedron_peaks_xyz[3][1] = (float)(0 - b / 3.0);
             combined_tetrahedron_peaks_xyz[3][2] = (float)(0.0 - d);
 
-            // Slots 4 to 6 sit at height a/2 and are scaled by the outer radius a. Slot 7 is at −a
+            // Slots 4 to 6 sit at height a/3 and are scaled by the outer radius a. Slot 7 is at −a
             // on the y axis, so the outer points depend only on a.
-            combined_tetrahedron_peaks_xyz[4][0] = (float)(-(a * 0.8660253882408142 * 0.8660253882408142));
-            combined_tetrahedron_peaks_xyz[4][1] = (float)(a * 0.5);
-            combined_tetrahedron_peaks_xyz[4][2] = (float)(-(a * 0.8660253882408142 * 0.5));
+            combined_tetrahedron_peaks_xyz[4][0] = (float)(-(a * 0.9428090453147888 * 0.8660253882408142));
+            combined_tetrahedron_peaks_xyz[4][1] = (float)(a / 3.0);
+            combined_tetrahedron_peaks_xyz[4][2] = (float)(-(a * 0.9428090453147888 * 0.5));
 
             combined_tetrahedron_peaks_xyz[5][0] = 0f;
-            combined_tetrahedron_peaks_xyz[5][1] = (float)(a * 0.5);
-            combined_tetrahedron_peaks_xyz[5][2] = (float)(a * 0.8660253882408142);
+            combined_tetrahedron_peaks_xyz[5][1] = (float)(a / 3.0);
+            combined_tetrahedron_peaks_xyz[5][2] = (float)(a * 0.9428090453147888);
 
-            combined_tetrahedron_peaks_xyz[6][0] = (float)(a * 0.8660253882408142 * 0.8660253882408142);
-            combined_tetrahedron_peaks_xyz[6][1] = (float)(a * 0.5);
-            combined_tetrahedron_peaks_xyz[6][2] = (float)(-(a * 0.8660253882408142 * 0.5));
+            combined_tetrahedron_peaks_xyz[6][0] = (float)(a * 0.9428090453147888 * 0.8660253882408142);
+            combined_tetrahedron_peaks_xyz[6][1] = (float)(a / 3.0);
+            combined_tetrahedron_peaks_xyz[6][2] = (float)(-(a * 0.9428090453147888 * 0.5));
 
             combined_tetrahedron_peaks_xyz[7][0] = 0f;
             combined_tetrahedron_peaks_xyz[7][1] = (float)(0 - a);
