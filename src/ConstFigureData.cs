@@ -255,33 +255,35 @@ namespace GraphicFigureTest
         // 正12面体の頂点
         public static float [][] regular_dodecahedron_points_val =
         {
-            new float[3] { 0.618033988f,0,-1f },
-            new float[3] { -0.618033988f,0,-1f },
-            new float[3] { 0.618033988f,0,1f },
-            new float[3] { -0.618033988f,0,1f },
-            new float[3] { 1f,0.618033988f,0.0f },
-            new float[3] { 1f,-0.618033988f,0.0f },
-            new float[3] { 7.86893713E-33f,-1f, -0.618033988f },
-            new float[3] { 1.60330569E-32f, 1f, -0.618033988f },
-            new float[3] { -1f, -0.618033988f,0.0f },
-            new float[3] { -1f,0.618033988f,1.94502081E-32f },
-            new float[3] { 3.18425004E-32f, 1.19522732E-15f,1f },
-            new float[3] { -1.19522732E-15f,1.5618805E-32f, 1f }
+            new float[3] { 0, 1f, 0 },
+            new float[3] { -0.95105652f, 0.30901699f, 0 },
+            new float[3] { -0.58778525f, -0.80901699f, 0 },
+            new float[3] { 0.58778525f, -0.80901699f, 0 },
+            new float[3] { 0.95105652f, 0.30901699f, 0 },
+            new float[3] { 0, 1.618034f, -1f },
+            new float[3] { -1.5388418f, 0.5f, -1f },
+            new float[3] { -0.95105652f, -1.309017f, -1f },
+            new float[3] { 0.95105652f, -1.309017f, -1f },
+            new float[3] { 1.5388418f, 0.5f, -1f },
+            new float[3] { -0.95105652f, 1.309017f, -1.618034f },
+            new float[3] { -1.5388418f, -0.5f, -1.618034f },
+            new float[3] { 0, -1.618034f, -1.618034f },
+            new float[3] { 1.5388418f, -0.5f, -1.618034f },
+            new float[3] { 0.95105652f, 1.309017f, -1.618034f },
+            new float[3] { -0.58778525f, 0.80901699f, -2.618034f },
+            new float[3] { -0.95105652f, -0.30901699f, -2.618034f },
+            new float[3] { 0, -1f, -2.618034f },
+            new float[3] { 0.95105652f, -0.30901699f, -2.618034f },
+            new float[3] { 0.58778525f, 0.80901699f, -2.618034f }
         };
 
         // 正12面体の面の頂点インデックス
         public static int[] regular_dodecahedron_points_index =
         {
-            0,4,2,10,5,
-            1,8,9,10,3,
-            0,5,11,9,4,
-            2,3,9,11,6,
-            4,9,5,0,7,
-            3,6,10,4,7,
-            8,5,10,6,1,
-            2,11,8,1,3,
-            7,1,0,2,6,
-            6,11,7,0,8
+            0,1,2,3,4,
+            5,6,7,8,9,
+            10,11,12,13,14,
+            15,16,17,18,19
         };
 
 
@@ -289,36 +291,30 @@ namespace GraphicFigureTest
 
         public static int[][] dodeca_line_pointer =
         {
-            new int[2]{0,3},new int[2]{0,4},new int[2]{0,6},
-            new int[2]{0,7},new int[2]{0,8},
-            new int[2]{1,2},new int[2]{1,6},new int[2]{1,7},
-            new int[2]{1,8},new int[2]{1,9},
-            new int[2]{2,5},new int[2]{2,7},new int[2]{2,9},new int[2]{2,11},
-            new int[2]{3,4},new int[2]{3,5},new int[2]{3,10},new int[2]{3,11},
-            new int[2]{4,5},new int[2]{4,6},new int[2]{4,7},new int[2]{4,9},
-            new int[2]{5,10},new int[2]{5,11},
-            new int[2]{6,7},new int[2]{6,10},new int[2]{6,11},
-            new int[2]{7,8},new int[2]{7,9},new int[2]{7,11},
-            new int[2]{8,10},new int[2]{8,11},
-            new int[2]{9,10},
+            new int[2]{0,1},new int[2]{0,4},new int[2]{0,5},new int[2]{1,2},new int[2]{1,6},
+            new int[2]{2,3},new int[2]{2,7},new int[2]{3,4},new int[2]{3,8},new int[2]{4,9},
+            new int[2]{5,10},new int[2]{5,14},new int[2]{6,10},new int[2]{6,11},new int[2]{7,11},
+            new int[2]{7,12},new int[2]{8,12},new int[2]{8,13},new int[2]{9,13},new int[2]{9,14},
+            new int[2]{10,15},new int[2]{11,16},new int[2]{12,17},new int[2]{13,18},new int[2]{14,19},
+            new int[2]{15,16},new int[2]{15,19},new int[2]{16,17},new int[2]{17,18},new int[2]{18,19}
         };
 
         // 正12面体のピーク頂点ポインタ番号
 
         public static int[][] dodeca_peaks_index =
         {
-            new int[5]{ 8,9,1,6,7 },
-            new int[5]{ 2,0,4,5,3 },
-            new int[5]{ 10,11,3,4,9 },
-            new int[5]{ 6,7,0,2,1 },
-            new int[5]{ 10,5,0,6,3 },
-            new int[5]{ 1,9,10,4,8 },
-            new int[5]{ 5,10,11,2,0 },
-            new int[5]{ 7,8,11,2,0 },
-            new int[5]{ 3,5,2,11,6 },
-            new int[5]{ 4,3,6,8,9 },
-            new int[5]{ 7,1,8,10,6 },
-            new int[5]{ 7,1,8,10,6 }
+            new int[5]{ 0,1,2,3,4 },
+            new int[5]{ 0,4,9,14,5 },
+            new int[5]{ 0,5,10,6,1 },
+            new int[5]{ 1,6,11,7,2 },
+            new int[5]{ 2,7,12,8,3 },
+            new int[5]{ 3,8,13,9,4 },
+            new int[5]{ 5,14,19,15,10 },
+            new int[5]{ 6,10,15,16,11 },
+            new int[5]{ 7,11,16,17,12 },
+            new int[5]{ 8,12,17,18,13 },
+            new int[5]{ 9,13,18,19,14 },
+            new int[5]{ 15,19,18,17,16 }
         };
 
 
@@ -338,10 +334,17 @@ namespace GraphicFigureTest
         };
 
         /// <summary>
-        /// Six row slots are allocated here, but each row stays null until filled elsewhere, so
-        /// reading a row before it is filled fails.
+        /// The texture of one pentagon face: a fan of 5 triangles round (0.5, 0.5) on radius 0.5,
+        /// each row two rim points and the centre.
         /// </summary>
-        public static float [][] dodeca_coord_values = new float [6][];
+        public static float [][] dodeca_coord_values =
+        {
+            new float[6] { 0.5f, 1f, 0.02447174f, 0.6545085f, 0.5f, 0.5f },
+            new float[6] { 0.02447174f, 0.6545085f, 0.2061074f, 0.0954915f, 0.5f, 0.5f },
+            new float[6] { 0.2061074f, 0.0954915f, 0.7938926f, 0.0954915f, 0.5f, 0.5f },
+            new float[6] { 0.7938926f, 0.0954915f, 0.9755283f, 0.6545085f, 0.5f, 0.5f },
+            new float[6] { 0.9755283f, 0.6545085f, 0.5f, 1f, 0.5f, 0.5f }
+        };
 
         #endregion
 
@@ -351,83 +354,71 @@ namespace GraphicFigureTest
         public static float [][] icosa_peaks_values =
         {
             new float[3]{ 0, Max2DFigureData.icosa_peaks_r, 0 },
-            new float[3]{ 0, 0, -1.58177638f },
-            new float[3]{ 1.53208888f, 0, -0.498093545f },
-            new float[3]{ 0.94722718f, 0, 1.30353785f },
-            new float[3]{ -0.94722718f, 0, 1.30353785f },
-            new float[3]{ -1.53208888f, 0, -0.498093545f },
-            new float[3]{ 0, -Max2DFigureData.icosa_peaks_r, 0 }
+            new float[3]{ 0, 1.4733704f, -2.9467408f },
+            new float[3]{ -2.8025171f, 1.4733704f, -0.910593f },
+            new float[3]{ -1.7320508f, -1.4733704f, -2.3839634f },
+            new float[3]{ -1.7320508f, 1.4733704f, 2.3839634f },
+            new float[3]{ 2.8025171f, 1.4733704f, -0.910593f },
+            new float[3]{ 1.7320508f, 1.4733704f, 2.3839634f },
+            new float[3]{ 1.7320508f, -1.4733704f, -2.3839634f },
+            new float[3]{ -2.8025171f, -1.4733704f, 0.910593f },
+            new float[3]{ 0, -Max2DFigureData.icosa_peaks_r, 0 },
+            new float[3]{ 0, -1.4733704f, 2.9467408f },
+            new float[3]{ 2.8025171f, -1.4733704f, 0.910593f }
         };
         // 正20面体の線
         public static int[][] icosa_line_pointer =
         {
-            new int[2]{ 0,1 },new int[2]{ 0,2 },new int[2]{ 0,3 },
-            new int[2]{ 0,4 },new int[2]{ 0,5 },
-            new int[2]{ 1,2 },new int[2]{ 1,5 },
-            new int[2]{ 2,3 },
-            new int[2]{ 3,4 },
-            new int[2]{ 4,5 },
-            new int[2]{ 2,6 },new int[2]{ 3,6 },new int[2]{ 4,6 },
-            new int[2]{ 5,6 },new int[2]{ 1,6 }
+            new int[2]{ 0,1 },new int[2]{ 0,2 },new int[2]{ 0,4 },new int[2]{ 0,5 },new int[2]{ 0,6 },
+            new int[2]{ 1,2 },new int[2]{ 1,3 },new int[2]{ 1,5 },new int[2]{ 1,7 },new int[2]{ 2,3 },
+            new int[2]{ 2,4 },new int[2]{ 2,8 },new int[2]{ 3,7 },new int[2]{ 3,8 },new int[2]{ 3,9 },
+            new int[2]{ 4,6 },new int[2]{ 4,8 },new int[2]{ 4,10 },new int[2]{ 5,6 },new int[2]{ 5,7 },
+            new int[2]{ 5,11 },new int[2]{ 6,10 },new int[2]{ 6,11 },new int[2]{ 7,9 },new int[2]{ 7,11 },
+            new int[2]{ 8,9 },new int[2]{ 8,10 },new int[2]{ 9,10 },new int[2]{ 9,11 },new int[2]{ 10,11 }
         };
 
         // 正20面体の面
         public static int[][] icosa_triangle_pointer =
         {
-            new int[3]{ 0,1,2 },
-            new int[3]{ 0,2,3 },
-            new int[3]{ 0,3,4 },
-            new int[3]{ 0,4,5 },
-            new int[3]{ 0,5,1 },
-            new int[3]{ 1,6,2 },
-            new int[3]{ 2,6,3 },
-            new int[3]{ 3,6,4 },
-            new int[3]{ 4,6,5 },
-            new int[3]{ 5,6,1 }
+            new int[3]{ 0,1,2 },new int[3]{ 1,0,5 },new int[3]{ 2,1,3 },new int[3]{ 0,2,4 },new int[3]{ 0,4,6 },
+            new int[3]{ 0,6,5 },new int[3]{ 1,5,7 },new int[3]{ 1,7,3 },new int[3]{ 8,2,3 },new int[3]{ 8,4,2 },
+            new int[3]{ 6,10,11 },new int[3]{ 11,5,6 },new int[3]{ 11,7,5 },new int[3]{ 11,9,7 },new int[3]{ 9,3,7 },
+            new int[3]{ 9,8,3 },new int[3]{ 9,10,8 },new int[3]{ 10,4,8 },new int[3]{ 10,6,4 },new int[3]{ 10,9,11 }
         };
 
         // 2正20面体合成の線
         public static int[][] combined_icosa_tetra_line_pointer =
         {
-            new int[2]{ 0,1 },new int[2]{ 0,2 },new int[2]{ 0,3 },
-            new int[2]{ 0,4 },new int[2]{ 0,5 },
-            new int[2]{ 1,2 },new int[2]{ 1,5 },
-            new int[2]{ 2,3 },
-            new int[2]{ 3,4 },
-            new int[2]{ 4,5 },
-            new int[2]{ 2,6 },new int[2]{ 3,6 },new int[2]{ 4,6 },
-            new int[2]{ 5,6 },new int[2]{ 1,6 },
-            new int[2]{ 1,7 },new int[2]{ 1,8 },new int[2]{ 1,9 },
-            new int[2]{ 1,10 },new int[2]{ 1,11 },
-            new int[2]{ 2,8 },new int[2]{ 2,11 },
-            new int[2]{ 3,9 },
-            new int[2]{ 4,10 },
-            new int[2]{ 5,11 },new int[2]{ 6,12 }
+            new int[2]{ 0,1 },new int[2]{ 0,2 },new int[2]{ 0,4 },new int[2]{ 0,5 },new int[2]{ 0,6 },new int[2]{ 1,2 },
+            new int[2]{ 1,3 },new int[2]{ 1,5 },new int[2]{ 1,7 },new int[2]{ 2,3 },new int[2]{ 2,4 },new int[2]{ 2,8 },
+            new int[2]{ 3,7 },new int[2]{ 3,8 },new int[2]{ 3,9 },new int[2]{ 4,6 },new int[2]{ 4,8 },new int[2]{ 4,10 },
+            new int[2]{ 5,6 },new int[2]{ 5,7 },new int[2]{ 5,11 },new int[2]{ 6,10 },new int[2]{ 6,11 },new int[2]{ 7,9 },
+            new int[2]{ 7,11 },new int[2]{ 8,9 },new int[2]{ 8,10 },new int[2]{ 9,10 },new int[2]{ 9,11 },new int[2]{ 10,11 },
+            new int[2]{ 0,12 },new int[2]{ 1,12 },new int[2]{ 2,12 },new int[2]{ 1,13 },new int[2]{ 0,13 },new int[2]{ 5,13 },
+            new int[2]{ 2,14 },new int[2]{ 1,14 },new int[2]{ 3,14 },new int[2]{ 0,15 },new int[2]{ 2,15 },new int[2]{ 4,15 },
+            new int[2]{ 0,16 },new int[2]{ 4,16 },new int[2]{ 6,16 },new int[2]{ 0,17 },new int[2]{ 6,17 },new int[2]{ 5,17 },
+            new int[2]{ 1,18 },new int[2]{ 5,18 },new int[2]{ 7,18 },new int[2]{ 1,19 },new int[2]{ 7,19 },new int[2]{ 3,19 },
+            new int[2]{ 8,20 },new int[2]{ 2,20 },new int[2]{ 3,20 },new int[2]{ 8,21 },new int[2]{ 4,21 },new int[2]{ 2,21 },
+            new int[2]{ 6,22 },new int[2]{ 10,22 },new int[2]{ 11,22 },new int[2]{ 11,23 },new int[2]{ 5,23 },new int[2]{ 6,23 },
+            new int[2]{ 11,24 },new int[2]{ 7,24 },new int[2]{ 5,24 },new int[2]{ 11,25 },new int[2]{ 9,25 },new int[2]{ 7,25 },
+            new int[2]{ 9,26 },new int[2]{ 3,26 },new int[2]{ 7,26 },new int[2]{ 9,27 },new int[2]{ 8,27 },new int[2]{ 3,27 },
+            new int[2]{ 9,28 },new int[2]{ 10,28 },new int[2]{ 8,28 },new int[2]{ 10,29 },new int[2]{ 4,29 },new int[2]{ 8,29 },
+            new int[2]{ 10,30 },new int[2]{ 6,30 },new int[2]{ 4,30 },new int[2]{ 10,31 },new int[2]{ 9,31 },new int[2]{ 11,31 }
         };
 
         // 2正20面体合成の面
         public static int[][] combined_icosa_tetra_triangle_pointer =
         {
-            new int[3]{ 0,1,2 },
-            new int[3]{ 0,2,3 },
-            new int[3]{ 0,3,4 },
-            new int[3]{ 0,4,5 },
-            new int[3]{ 0,5,1 },
-            new int[3]{ 1,6,2 },
-            new int[3]{ 2,6,3 },
-            new int[3]{ 3,6,4 },
-            new int[3]{ 4,6,5 },
-            new int[3]{ 5,6,1 },
-            new int[3]{ 1,2,7 },
-            new int[3]{ 1,5,8 },
-            new int[3]{ 1,8,9 },
-            new int[3]{ 1,9,10 },
-            new int[3]{ 1,10,11 },
-            new int[3]{ 6,12,7 },
-            new int[3]{ 6,12,8 },
-            new int[3]{ 6,12,9 },
-            new int[3]{ 6,12,10 },
-            new int[3]{ 6,12,11 }
+            new int[3]{ 0,1,12 },new int[3]{ 1,2,12 },new int[3]{ 2,0,12 },new int[3]{ 1,0,13 },new int[3]{ 0,5,13 },new int[3]{ 5,1,13 },
+            new int[3]{ 2,1,14 },new int[3]{ 1,3,14 },new int[3]{ 3,2,14 },new int[3]{ 0,2,15 },new int[3]{ 2,4,15 },new int[3]{ 4,0,15 },
+            new int[3]{ 0,4,16 },new int[3]{ 4,6,16 },new int[3]{ 6,0,16 },new int[3]{ 0,6,17 },new int[3]{ 6,5,17 },new int[3]{ 5,0,17 },
+            new int[3]{ 1,5,18 },new int[3]{ 5,7,18 },new int[3]{ 7,1,18 },new int[3]{ 1,7,19 },new int[3]{ 7,3,19 },new int[3]{ 3,1,19 },
+            new int[3]{ 8,2,20 },new int[3]{ 2,3,20 },new int[3]{ 3,8,20 },new int[3]{ 8,4,21 },new int[3]{ 4,2,21 },new int[3]{ 2,8,21 },
+            new int[3]{ 6,10,22 },new int[3]{ 10,11,22 },new int[3]{ 11,6,22 },new int[3]{ 11,5,23 },new int[3]{ 5,6,23 },new int[3]{ 6,11,23 },
+            new int[3]{ 11,7,24 },new int[3]{ 7,5,24 },new int[3]{ 5,11,24 },new int[3]{ 11,9,25 },new int[3]{ 9,7,25 },new int[3]{ 7,11,25 },
+            new int[3]{ 9,3,26 },new int[3]{ 3,7,26 },new int[3]{ 7,9,26 },new int[3]{ 9,8,27 },new int[3]{ 8,3,27 },new int[3]{ 3,9,27 },
+            new int[3]{ 9,10,28 },new int[3]{ 10,8,28 },new int[3]{ 8,9,28 },new int[3]{ 10,4,29 },new int[3]{ 4,8,29 },new int[3]{ 8,10,29 },
+            new int[3]{ 10,6,30 },new int[3]{ 6,4,30 },new int[3]{ 4,10,30 },new int[3]{ 10,9,31 },new int[3]{ 9,11,31 },new int[3]{ 11,10,31 }
         };
         #endregion
 
@@ -439,8 +430,8 @@ namespace GraphicFigureTest
         {
             new int[2]{ 0,1 },new int[2]{ 0,2 },
             new int[2]{ 0,3 },new int[2]{ 0,4 },
-            new int[2]{ 1,2 },new int[2]{ 1,3 },
-            new int[2]{ 2,4 },new int[2]{ 3,3 },
+            new int[2]{ 1,2 },new int[2]{ 2,3 },
+            new int[2]{ 3,4 },new int[2]{ 4,1 },
             new int[2]{ 1,1 },new int[2]{ 2,2}
         };
 
@@ -455,12 +446,12 @@ namespace GraphicFigureTest
             new int[3]{ 0,3,4 },
 
             // 四角形３
-            new int[3]{ 0,1,3 },
-            new int[3]{ 0,2,4 },
+            new int[3]{ 0,4,1 },
+            new int[3]{ 0,2,3 },
 
             // 四角形４
-            new int[3]{ 0,1,4 },
-            new int[3]{ 0,2,3 }
+            new int[3]{ 1,3,2 },
+            new int[3]{ 1,4,3 }
         };
 
         // 多角形　0～3が左交差、4～5が右交差側 面の形状 0:無　１：3角形　２：4角形　３：０～１　４:１～２　５：２～３　６：３～４　７：0～4　8～12：貫き線内側へ交点 
@@ -468,11 +459,11 @@ namespace GraphicFigureTest
         public static float [][] pyramid_coord_upper1 =
         {
             // 四角形２
-            new float[7]{ 0,0,2,3,7,4,9 },
+            new float[7]{ 0.5f,1,2,3,7,4,9 },
             new float[7]{ 0,0,1,7,9,2,1 },
 
             // 四角形３
-            new float[7]{ 0,0,5,7,9,10,11 },
+            new float[7]{ 1,0,5,7,9,10,11 },
             new float[7]{ 0,0,3,2,11,12,10 },
 
             //四角形４
@@ -487,16 +478,16 @@ namespace GraphicFigureTest
         public static float [][] pyramid_coord_upper2 =
         {
             // 四角形２
-            new float[7]{ 1,0,4,5,8,6,12 },
-            new float[7]{ 1,1,2,8,12,13,3 },
+            new float[7]{ 0,1,4,5,8,6,12 },
+            new float[7]{ 1,0,2,8,12,13,3 },
 
             // 四角形３
-            new float[7]{ 1,0,4,6,8,9,7 },
-            new float[7]{ 1,1,2,7,10,13,11 },
+            new float[7]{ 1,1,4,6,8,9,7 },
+            new float[7]{ 0,1,2,7,10,13,11 },
 
             //四角形４
-            new float[7]{ 1,0,3,4,10,9,11 },
-            new float[7]{ 1,1,4,6,13,7,13 }
+            new float[7]{ 0,0,3,4,10,9,11 },
+            new float[7]{ 1,0,4,6,13,7,13 }
         };
 
 
@@ -505,16 +496,16 @@ namespace GraphicFigureTest
         public static int[][] pyramid_polygon_pointer_lower =
         {
             // 四角形２
-            new int[3]{ 0,1,2 },
-            new int[3]{ 0,3,4 },
+            new int[3]{ 1,2,3 },
+            new int[3]{ 1,3,4 },
 
             // 四角形３
-            new int[3]{ 0,1,3 },
-            new int[3]{ 0,2,4 },
+            new int[3]{ 0,2,1 },
+            new int[3]{ 0,4,3 },
 
             // 四角形４
             new int[3]{ 0,1,4 },
-            new int[3]{ 0,2,3 }
+            new int[3]{ 0,3,2 }
         };
 
         // 多角形　0～3が左交差、4～5が右交差側 面の形状 0:無　１：3角形　２：4角形　３：０～１　４:１～２　５：２～３　６：３～４　７：0～4,8～11：貫き線内側へ交点 
@@ -523,15 +514,15 @@ namespace GraphicFigureTest
         {
             // 四角形２
             new float[9]{ 0,0,3,4,7,5,9,9,10 },
-            new float[9]{ 0,0,1,7,10,3,2,3,1 },
+            new float[9]{ 1,0,1,7,10,3,2,3,1 },
 
             // 四角形３
-            new float[9]{ 0,0,7,5,9,11,13,9,10 },
+            new float[9]{ 1,1,7,5,9,11,13,9,10 },
             new float[9]{ 0,0,2,1,13,14,11,3,1 },
 
             //四角形４
-            new float[9]{ 0,0,3,4,15,11,14,9,10 },
-            new float[9]{ 0,0,2,7,13,11,15,3,1 }
+            new float[9]{ 1,1,3,4,15,11,14,9,10 },
+            new float[9]{ 0,1,2,7,13,11,15,3,1 }
 
         };
 
@@ -542,11 +533,11 @@ namespace GraphicFigureTest
         public static float [][] pyramid_coord_lower2 =
         {
             // 四角形2
-            new float[9]{ 1,0,6,7,8,4,13,12,13 },
+            new float[9]{ 0.5f,0,6,7,8,4,13,12,13 },
             new float[9]{ 1,1,4,8,13,9,5,12,14 },
 
             // 四角形3
-            new float[9]{ 1,1,6,7,8,10,16,12,13 },
+            new float[9]{ 0,1,6,7,8,10,16,12,13 },
             new float[9]{ 1,1,8,12,16,14,10,12,14 },
 
             //四角形4
@@ -561,48 +552,25 @@ namespace GraphicFigureTest
         // 正８面体の面
         public static int[][] octa_tetra_xyz_pointer =
         {
-             new int[3]{ 0,2,5 },
-             new int[3]{ 0,2,7 },
-             new int[3]{ 0,7,1 },
-             new int[3]{ 0,5,1 },
-             new int[3]{ 3,2,5 },
-             new int[3]{ 3,2,7 },
-             new int[3]{ 3,7,1 },
-             new int[3]{ 3,5,1 },
-             new int[3]{ 1,7,11 },
-             new int[3]{ 1,5,11 },
-             new int[3]{ 5,9,11 },
-             new int[3]{ 5,2,9 },
-             new int[3]{ 2,7,9 },
-             new int[3]{ 2,9,10 },
-             new int[3]{ 9,11,10 },
-             new int[3]{ 7,11,10 },
-             new int[3]{ 4,5,8 },
-             new int[3]{ 4,8,6 },
-             new int[3]{ 6,5,8 },
-             new int[3]{ 4,5,6 },
+            new int[3]{ 0,4,6 },new int[3]{ 4,1,6 },new int[3]{ 1,0,6 },
+            new int[3]{ 0,3,7 },new int[3]{ 3,4,7 },new int[3]{ 4,0,7 },
+            new int[3]{ 0,2,8 },new int[3]{ 2,3,8 },new int[3]{ 3,0,8 },
+            new int[3]{ 0,1,9 },new int[3]{ 1,2,9 },new int[3]{ 2,0,9 },
+            new int[3]{ 5,1,10 },new int[3]{ 1,4,10 },new int[3]{ 4,5,10 },
+            new int[3]{ 5,2,11 },new int[3]{ 2,1,11 },new int[3]{ 1,5,11 },
+            new int[3]{ 5,3,12 },new int[3]{ 3,2,12 },new int[3]{ 2,5,12 },
+            new int[3]{ 5,4,13 },new int[3]{ 4,3,13 },new int[3]{ 3,5,13 }
         };
 
         // 正８面体の線
         public static int[][] octahedron_tetrahedron_line_pointer =
         {
-            new int[2]{ 0,2 },new int[2]{ 0,3 },
-            new int[2]{ 0,5 },new int[2]{ 0,7 },
-            new int[2]{ 0,1 },
-            new int[2]{ 2,5 },new int[2]{ 2,7 },
-            new int[2]{ 2,9 },new int[2]{ 2,10 },
-            new int[2]{ 5,1 },new int[2]{ 5,9 },
-            new int[2]{ 5,11 },
-            new int[2]{ 7,1 },new int[2]{ 7,10 },
-            new int[2]{ 7,11 },
-            new int[2]{ 10,9 },
-            new int[2]{ 11,9 },new int[2]{ 11,10 },
-            new int[2]{ 1,11 },
-            new int[2]{ 3,1 },
-            new int[2]{ 3,2 },
-            new int[2]{ 4,5 },new int[2]{ 4,6 },new int[2]{ 4,8 },
-            new int[2]{ 6,5 },new int[2]{ 6,8 },
-            new int[2]{ 5,8 }
+            new int[2]{ 0,1 },new int[2]{ 0,2 },new int[2]{ 0,3 },new int[2]{ 0,4 },new int[2]{ 1,2 },new int[2]{ 2,3 },
+            new int[2]{ 3,4 },new int[2]{ 4,1 },new int[2]{ 5,1 },new int[2]{ 5,2 },new int[2]{ 5,3 },new int[2]{ 5,4 },
+            new int[2]{ 0,6 },new int[2]{ 4,6 },new int[2]{ 1,6 },new int[2]{ 0,7 },new int[2]{ 3,7 },new int[2]{ 4,7 },
+            new int[2]{ 0,8 },new int[2]{ 2,8 },new int[2]{ 3,8 },new int[2]{ 0,9 },new int[2]{ 1,9 },new int[2]{ 2,9 },
+            new int[2]{ 5,10 },new int[2]{ 1,10 },new int[2]{ 4,10 },new int[2]{ 5,11 },new int[2]{ 2,11 },new int[2]{ 1,11 },
+            new int[2]{ 5,12 },new int[2]{ 3,12 },new int[2]{ 2,12 },new int[2]{ 5,13 },new int[2]{ 4,13 },new int[2]{ 3,13 }
         };
 
         #endregion

@@ -12,7 +12,7 @@ namespace GraphicFigureTest.Tests
     /// A figure built through the window's path (check_values, then build_figure), read back as
     /// points: peaks and line ends from the native buffers, triangle corners and texture points
     /// from the holder. Building checks what holds for every figure: each count equals the floats
-    /// stored, every line end and triangle corner is a peak, one texture point a corner.
+    /// stored, every line end is a peak, one texture point a triangle corner.
     /// </summary>
     internal sealed unsafe class Shape : IDisposable
     {
@@ -24,6 +24,8 @@ namespace GraphicFigureTest.Tests
         public float[][] lines;
         public float[][] triangles;
         public float[][] coords;
+        // The peaks, then the triangle corners that are no peak (such as face centres).
+        List<float[]> vertices;
 
         /// <summary>
         /// Builds the figure with its working values, changed by entries such as "upper=False".
@@ -64,10 +66,7 @@ namespace GraphicFigureTest.Tests
             {
                 peak_index(p);
             }
-            foreach (float[] p in triangles)
-            {
-                peak_index(p);
-            }
+            vertices = new List<float[]>(peaks);
         }
 
         public void Dispose()
@@ -158,6 +157,22 @@ namespace GraphicFigureTest.Tests
             return -1;
         }
 
+        /// <summary>
+        /// The first vertex at the point; a point that is none becomes a new vertex.
+        /// </summary>
+        int vertex_index(float[] p)
+        {
+            for (int i = 0; i < vertices.Count; i++)
+            {
+                if (distance(vertices[i], p) < tolerance)
+                {
+                    return i;
+                }
+            }
+            vertices.Add(p);
+            return vertices.Count - 1;
+        }
+
         static long edge(int a, int b)
         {
             return Math.Min(a, b) * 100000L + Math.Max(a, b);
@@ -177,14 +192,14 @@ namespace GraphicFigureTest.Tests
         }
 
         /// <summary>
-        /// How many triangles use each edge between peaks.
+        /// How many triangles use each edge between vertices.
         /// </summary>
         public Dictionary<long, int> triangle_edges()
         {
             Dictionary<long, int> uses = new Dictionary<long, int>();
             for (int i = 0; i + 2 < triangles.Length; i += 3)
             {
-                int[] c = { peak_index(triangles[i]), peak_index(triangles[i + 1]), peak_index(triangles[i + 2]) };
+                int[] c = { vertex_index(triangles[i]), vertex_index(triangles[i + 1]), vertex_index(triangles[i + 2]) };
                 for (int k = 0; k < 3; k++)
                 {
                     long e = edge(c[k], c[(k + 1) % 3]);
@@ -221,11 +236,19 @@ namespace GraphicFigureTest.Tests
         }
 
         /// <summary>
-        /// Every triangle of the figure seen from outside (from its centre outwards) turns counter-
-        /// clockwise, and none is flat.
+        /// Every triangle of the figure seen from outside (from the centre of its peaks outwards)
+        /// turns counter-clockwise, and none is flat.
         /// </summary>
-        public void assert_faces_out(float[] centre)
+        public void assert_faces_out()
         {
+            float[] centre = new float[3];
+            foreach (float[] p in peaks)
+            {
+                for (int k = 0; k < 3; k++)
+                {
+                    centre[k] += p[k] / peaks.Length;
+                }
+            }
             for (int i = 0; i + 2 < triangles.Length; i += 3)
             {
                 float[] a = triangles[i], b = triangles[i + 1], c = triangles[i + 2];
