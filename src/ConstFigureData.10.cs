@@ -243,15 +243,15 @@ namespace GraphicFigureTest
 								ref sphere_parts[2][0][i_conekeidok][0],
 								f_6_16);
 
-							//keidok点.//
-							bo_3 = FigureUtilCommon.ArrayNewCopyFloat2(
-								ref sphere_parts[2][0][i_conekeidok][1],
-								f1_keidoc);
-
 							//keidok+1.点.//
 							bo_3 = FigureUtilCommon.ArrayNewCopyFloat2(
-								ref sphere_parts[2][0][i_conekeidok][2],
+								ref sphere_parts[2][0][i_conekeidok][1],
 								f1_keidoc_1);
+
+							//keidok点.//
+							bo_3 = FigureUtilCommon.ArrayNewCopyFloat2(
+								ref sphere_parts[2][0][i_conekeidok][2],
+								f1_keidoc);
 
 							sphered_spheres_coord_xy_count += 6;
 						}

@@ -246,11 +246,11 @@ namespace GraphicFigureTest
 
                 for (int keido = 0; keido < i_spiralringed_spheres_keido; keido++)
                 {
-                    // Each meridian gets ido - 1 segments. For example, ido 5 gives 4 segments,
-                    // indexed 0..3.
-                    spiralringed_spheres_lines_xyz[indexc][lids][keido] = new float[i_spiralringed_spheres_ido - 1][][];
+                    // Each meridian gets ido segments: pole, rings 0..ido - 2, pole. For example,
+                    // ido 5 gives 5 segments, indexed 0..4.
+                    spiralringed_spheres_lines_xyz[indexc][lids][keido] = new float[i_spiralringed_spheres_ido][][];
 
-                    for (int ido = 0; ido <= i_spiralringed_spheres_ido - 2; ido++)
+                    for (int ido = 0; ido <= i_spiralringed_spheres_ido - 1; ido++)
                     {
                         spiralringed_spheres_lines_xyz[indexc][lids][keido][ido] = new float[2][];
                         //
@@ -267,12 +267,12 @@ namespace GraphicFigureTest
                             //
                             spiralringed_spheres_lines_xyz_count = spiralringed_spheres_lines_xyz_count + 2 * 3;
                         }
-                        else if (ido == i_spiralringed_spheres_ido - 2)
+                        else if (ido == i_spiralringed_spheres_ido - 1)
                         {
                             spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0] = new float[3];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][0] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][0];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][1] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][1];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][2] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][2];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][0] = spiralringed_spheres_peaks_xyz[indexc][1][ido - 1][keido][0];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][1] = spiralringed_spheres_peaks_xyz[indexc][1][ido - 1][keido][1];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][2] = spiralringed_spheres_peaks_xyz[indexc][1][ido - 1][keido][2];
                             spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1] = new float[3];
                             spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1][0] = spiralringed_spheres_peaks_xyz[indexc][2][0][0][0];
                             spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1][1] = spiralringed_spheres_peaks_xyz[indexc][2][0][0][1];
@@ -283,13 +283,13 @@ namespace GraphicFigureTest
                         else
                         {
                             spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0] = new float[3];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][0] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][0];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][1] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][1];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][2] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][2];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][0] = spiralringed_spheres_peaks_xyz[indexc][1][ido - 1][keido][0];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][1] = spiralringed_spheres_peaks_xyz[indexc][1][ido - 1][keido][1];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][0][2] = spiralringed_spheres_peaks_xyz[indexc][1][ido - 1][keido][2];
                             spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1] = new float[3];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1][0] = spiralringed_spheres_peaks_xyz[indexc][1][ido + 1][keido][0];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1][1] = spiralringed_spheres_peaks_xyz[indexc][1][ido + 1][keido][1];
-                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1][2] = spiralringed_spheres_peaks_xyz[indexc][1][ido + 1][keido][2];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1][0] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][0];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1][1] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][1];
+                            spiralringed_spheres_lines_xyz[indexc][lids][keido][ido][1][2] = spiralringed_spheres_peaks_xyz[indexc][1][ido][keido][2];
                             //
                             spiralringed_spheres_lines_xyz_count = spiralringed_spheres_lines_xyz_count + 2 * 3;
                         }

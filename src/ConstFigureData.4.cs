@@ -512,16 +512,16 @@ namespace GraphicFigureTest
             for (int n1 = 0; n1 < keido_count; n1++)
             {
                 sphere_lines_xyz[i1][0][n1] = new float[2][];
-                // Top cap spokes go from the ring at index ido_count - 3 to the top pole.
-                FigureUtilCommon.ArrayNewCopyFloat3(ref sphere_lines_xyz[i1][0][n1][0], sphere_peaks_xyz[1][ido_count - 3][n1]);
+                // Cap spokes go from the last ring, index ido_count - 2, to the pole [2][0][0].
+                FigureUtilCommon.ArrayNewCopyFloat3(ref sphere_lines_xyz[i1][0][n1][0], sphere_peaks_xyz[1][ido_count - 2][n1]);
                 FigureUtilCommon.ArrayNewCopyFloat3(ref sphere_lines_xyz[i1][0][n1][1], sphere_peaks_xyz[2][0][0]);
                 sphere_lines_xyz_count += 6;
             }
 
             //このままだと経線に平行な線が多くなるため、1つ左回転する
             i1 = 3;
-            sphere_lines_xyz[i1] = new float[ido_count - 2][][][];
-            for (int o1 = 0; o1 <= (ido_count - 3); o1++)
+            sphere_lines_xyz[i1] = new float[ido_count - 1][][][];
+            for (int o1 = 0; o1 <= (ido_count - 2); o1++)
             {
                 sphere_lines_xyz[i1][o1] = new float[keido_count][][];
                 for (int p1 = 0; p1 < keido_count; p1++)
@@ -646,14 +646,14 @@ namespace GraphicFigureTest
             FigureUtilCommon.ArrayNewCopyFloat3(ref p2xyz, sphere_peaks_xyz[2][0][0]);
             for (int l1 = 0; l1 < keido_mawari_count; l1++)
             {
-                p3xyz = sphere_peaks_xyz[1][ido_mawari_count - 3][l1];
+                p3xyz = sphere_peaks_xyz[1][ido_mawari_count - 2][l1];
                 if (l1 == keido_mawari_count - 1)
                 {
-                    FigureUtilCommon.ArrayNewCopyFloat3(ref p1xyz, sphere_peaks_xyz[1][ido_mawari_count - 3][0]);
+                    FigureUtilCommon.ArrayNewCopyFloat3(ref p1xyz, sphere_peaks_xyz[1][ido_mawari_count - 2][0]);
                 }
                 else
                 {
-                    FigureUtilCommon.ArrayNewCopyFloat3(ref p1xyz, sphere_peaks_xyz[1][ido_mawari_count - 3][l1 + 1]);
+                    FigureUtilCommon.ArrayNewCopyFloat3(ref p1xyz, sphere_peaks_xyz[1][ido_mawari_count - 2][l1 + 1]);
                 }
                 sphere_polygons_xyz[i1][0][l1] = new float[1][][];
                 sphere_polygons_xyz[i1][0][l1][0] = new float[3][];

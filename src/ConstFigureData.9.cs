@@ -123,16 +123,16 @@ namespace GraphicFigureTest
             ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v10, sphered_spheres_peaks_xyz[0][0][2][0][0]);
             for (var n2 = 0; n2 < circle_keido; ++ n2)
             {
-                // Reads the last ring row (circle_ido - 3) to match the last band of the quad
+                // Reads the last ring row (circle_ido - 2) to match the last band of the quad
                 // rings, so the closing fan meets it exactly.
-                v01 = sphered_spheres_peaks_xyz[0][0][1][circle_ido - 3][n2];
+                v01 = sphered_spheres_peaks_xyz[0][0][1][circle_ido - 2][n2];
                 if (n2 == circle_keido - 1)
                 {
-                    ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v12, sphered_spheres_peaks_xyz[0][0][1][circle_ido - 3][0]);
+                    ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v12, sphered_spheres_peaks_xyz[0][0][1][circle_ido - 2][0]);
                 }
                 else
                 {
-                    ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v12, sphered_spheres_peaks_xyz[0][0][1][circle_ido - 3][n2 + 1]);
+                    ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v12, sphered_spheres_peaks_xyz[0][0][1][circle_ido - 2][n2 + 1]);
                 }
 
                 sphered_spheres_polygons_xyz[n0][0][0][n1][0][n2] = new float[1][][];
@@ -246,14 +246,14 @@ namespace GraphicFigureTest
             vcs = sphered_spheres_peaks_xyz[ido_count][0][2][0][0];
             for (var n2 = 0; n2 < circle_keido; ++ n2)
             {
-                ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v12, sphered_spheres_peaks_xyz[ido_count][0][1][circle_ido - 3][n2]);
+                ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v12, sphered_spheres_peaks_xyz[ido_count][0][1][circle_ido - 2][n2]);
                 if (n2 == circle_keido - 1)
                 {
-                    ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v23, sphered_spheres_peaks_xyz[ido_count][0][1][circle_ido - 3][0]);
+                    ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v23, sphered_spheres_peaks_xyz[ido_count][0][1][circle_ido - 2][0]);
                 }
                 else
                 {
-                    ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v23, sphered_spheres_peaks_xyz[ido_count][0][1][circle_ido - 3][n2 + 1]);
+                    ret = FigureUtilCommon.ArrayNewCopyFloat3(ref v23, sphered_spheres_peaks_xyz[ido_count][0][1][circle_ido - 2][n2 + 1]);
                 }
 
                 sphered_spheres_polygons_xyz[n0][0][0][n1][0][n2] = new float[1][][];

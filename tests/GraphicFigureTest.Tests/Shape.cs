@@ -236,6 +236,34 @@ namespace GraphicFigureTest.Tests
         }
 
         /// <summary>
+        /// Every vertex has one texture point in all the triangles that use it (u taken round the
+        /// seam, where 0 and 1 are one), but for the corners skip picks by their texture point.
+        /// </summary>
+        public void assert_one_texture_point_per_vertex(Func<float[], bool> skip)
+        {
+            Dictionary<int, float[]> seen = new Dictionary<int, float[]>();
+            for (int i = 0; i < triangles.Length; i++)
+            {
+                if (skip(coords[i]))
+                {
+                    continue;
+                }
+                int v = vertex_index(triangles[i]);
+                float[] first;
+                if (seen.TryGetValue(v, out first))
+                {
+                    double du = Math.Abs(first[0] - coords[i][0]);
+                    Assert.True(Math.Abs(first[1] - coords[i][1]) < tolerance && Math.Min(du, Math.Abs(du - 1)) < tolerance,
+                                "vertex " + v + " has texture points " + string.Join(",", first) + " and " + string.Join(",", coords[i]));
+                }
+                else
+                {
+                    seen[v] = coords[i];
+                }
+            }
+        }
+
+        /// <summary>
         /// Every triangle of the figure seen from outside (from the centre of its peaks outwards)
         /// turns counter-clockwise, and none is flat.
         /// </summary>

@@ -115,5 +115,49 @@ namespace GraphicFigureTest.Tests
                 s.assert_lines_on_triangles();
             }
         }
+
+        [Fact]
+        public void Sphere_is_closed_with_every_ring_and_meridian()
+        {
+            foreach (string ido in new[] { "4", "2" })
+            {
+                using (Shape s = new Shape("Sphere", "ido_mawari_count=" + ido, "keido_mawari_count=8"))
+                {
+                    int rings = int.Parse(ido) - 1;
+                    Assert.Equal(rings * 8 + 2, s.peaks.Length);
+                    Assert.All(s.peaks, p => Assert.Equal(1, Shape.length(p), 4));
+                    s.assert_closed();
+                    s.assert_faces_out();
+                    s.assert_lines_on_triangles();
+                    Assert.Equal(8 * (rings + 1) + 8 * rings, s.line_edges().Count);
+                    s.assert_one_texture_point_per_vertex(uv => uv[1] == 0 || uv[1] == 1);
+                }
+            }
+        }
+
+        [Fact]
+        public void sphered_Spheres_are_all_closed()
+        {
+            using (Shape s = new Shape("sphered_Spheres"))
+            {
+                Assert.Equal(26 * 26, s.peaks.Length);
+                s.assert_closed();
+                s.assert_lines_on_triangles();
+                Assert.Equal(26 * 56, s.line_edges().Count);
+                s.assert_one_texture_point_per_vertex(uv => uv[1] == 0 || uv[1] == 1);
+            }
+        }
+
+        [Fact]
+        public void spiralringed_Spheres_are_closed_with_full_wireframes()
+        {
+            using (Shape s = new Shape("spiralringed_Spheres"))
+            {
+                Assert.Equal(8 * 26, s.peaks.Length);
+                s.assert_closed();
+                s.assert_lines_on_triangles();
+                Assert.Equal(8 * 56, s.line_edges().Count);
+            }
+        }
     }
 }
