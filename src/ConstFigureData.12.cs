@@ -407,8 +407,8 @@ namespace GraphicFigureTest
                     parabolabowl_coord_xy[n][0][j][0] = new float[3][];
                     bool flag_rtn;
                     flag_rtn = FigureUtilCommon.ArrayNewCopyFloat2(ref parabolabowl_coord_xy[n][0][j][0][0], xy_cnt1);
-                    flag_rtn = FigureUtilCommon.ArrayNewCopyFloat2(ref parabolabowl_coord_xy[n][0][j][0][1], xy12);
-                    flag_rtn = FigureUtilCommon.ArrayNewCopyFloat2(ref parabolabowl_coord_xy[n][0][j][0][2], xy11);
+                    flag_rtn = FigureUtilCommon.ArrayNewCopyFloat2(ref parabolabowl_coord_xy[n][0][j][0][1], xy11);
+                    flag_rtn = FigureUtilCommon.ArrayNewCopyFloat2(ref parabolabowl_coord_xy[n][0][j][0][2], xy12);
 
                     parabolabowl_coord_xy_count = parabolabowl_coord_xy_count + 3 * 2;
                 }

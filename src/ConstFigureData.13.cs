@@ -101,10 +101,10 @@ namespace GraphicFigureTest
                 //下側 Height of 4 parts exception//===========================
                 i = 0;
                 halfspherebowl_lines_xyz = new float[3][][][][];
-                // The lower side joins peaks_xyz[0] rows 0 through updown-2. This needs updown of
-                // at least 2 for the array size and at least 3 for the spoke rows used next.
-                halfspherebowl_lines_xyz[i] = new float[i_halfspherebowl_updown - 2][][][];
-                for (j = 0; j <= i_halfspherebowl_updown - 3; j++)
+                // The lower side joins peaks_xyz[0] rows 0 through updown-1, the last row being the
+                // one the spokes below start from.
+                halfspherebowl_lines_xyz[i] = new float[i_halfspherebowl_updown - 1][][][];
+                for (j = 0; j <= i_halfspherebowl_updown - 2; j++)
                 {
                     halfspherebowl_lines_xyz[i][j] = new float[i_halfspherebowl_circle][][];
                     for (k = 0; k < i_halfspherebowl_circle; k++)
@@ -123,10 +123,10 @@ namespace GraphicFigureTest
                 for (k = 0; k < i_halfspherebowl_circle; k++)
                 {
                     halfspherebowl_lines_xyz[i][0][k] = new float[2][];
-                    // Lower spokes run from row updown-3 of peaks_xyz[0] to the shared point
+                    // Lower spokes run from row updown-1 of peaks_xyz[0] to the shared point
                     // peaks_xyz[1][0][0]. That point plays the role the apex had on the upper
                     // side.
-                    bool__ = FigureUtilCommon.ArrayNewCopyFloat3(ref halfspherebowl_lines_xyz[i][0][k][0], halfspherebowl_peaks_xyz[0][i_halfspherebowl_updown - 3][k]);
+                    bool__ = FigureUtilCommon.ArrayNewCopyFloat3(ref halfspherebowl_lines_xyz[i][0][k][0], halfspherebowl_peaks_xyz[0][i_halfspherebowl_updown - 1][k]);
                     bool__ = FigureUtilCommon.ArrayNewCopyFloat3(ref halfspherebowl_lines_xyz[i][0][k][1], halfspherebowl_peaks_xyz[1][0][0]);
                     halfspherebowl_lines_xyz_count += 3 * 2; //add 2000.11.28
                 }

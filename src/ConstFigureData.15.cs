@@ -61,12 +61,13 @@ namespace GraphicFigureTest
 
                 for (i = 0; i < i_tube_count; i++)
                 {
+                    // A is the radius of the ring through tube point i, r_rotate + r_tube·cos.
                     // u comes out as 0.5 - j / i_rotate_count, because xz_length cancels against
                     // all_xz_length_c. For example, with i_rotate_count = 4 and j = 1, u = 0.5 -
                     // 0.25 = 0.25. Across the ring, u runs from 0.5 down to -0.5 instead of
                     // staying in 0..1. If A is zero, xz_length is zero and this step divides by
                     // zero, which gives infinity or NaN instead of throwing.
-                    float A = (float)(r_rotate - Math.Cos(i * y_angle));
+                    float A = (float)(r_rotate + r_tube * Math.Cos(i * y_angle));
 
                     xz_length = (float)(2 * A * Math.Sin(xz_angle / 2));
 
@@ -156,11 +157,10 @@ namespace GraphicFigureTest
 
             i = 3;
 
-            // This call is given the top ring count for the bottom cap. The line and triangle
-            // builders walk slot [3] with i_pillar_en_bottom, so that slot needs at least that
-            // many rings.
+            // The bottom cap gets the bottom ring count, as the line and triangle builders walk
+            // slot [3] with i_pillar_en_bottom.
             ConstFigureCommon.get_flat_circle_peaks_outside_to_center(r_rotate, (float)(-tate_height / 2),
-                                                        i_pillar_circle_count, i_pillar_en_top_count, i,
+                                                        i_pillar_circle_count, i_pillar_en_bottom_count, i,
                                                         ref pillar_peaks_xyz, ref pillar_peaks_xyz_count);
             return true;
         }
@@ -271,9 +271,9 @@ namespace GraphicFigureTest
             {
                 pillar_lines_xyz[i][0][j] = new float[2][];
 
-                // The bottom spokes start from ring [3][0], while the bottom fan triangles use
-                // ring [3][i_pillar_en_bottom - 1].
-                FigureUtilCommon.ArrayNewCopyFloat3(ref pillar_lines_xyz[i][0][j][0], pillar_peaks_xyz[3][0][j]);
+                // The bottom spokes start from the innermost ring [3][i_pillar_en_bottom - 1], the
+                // one the bottom fan triangles use.
+                FigureUtilCommon.ArrayNewCopyFloat3(ref pillar_lines_xyz[i][0][j][0], pillar_peaks_xyz[3][i_pillar_en_bottom - 1][j]);
                 FigureUtilCommon.ArrayNewCopyFloat3(ref pillar_lines_xyz[i][0][j][1], pillar_peaks_xyz[4][0][0]);
                 pillar_lines_xyz_count += 6;
             }

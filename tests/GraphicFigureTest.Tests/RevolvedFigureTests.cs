@@ -123,5 +123,74 @@ namespace GraphicFigureTest.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Halfspherebowl_is_half_a_sphere_up_or_down()
+        {
+            foreach (bool upper in new[] { true, false })
+            {
+                using (Shape s = new Shape("Halfspherebowl", "upper=" + upper, "i_halfspherebowl_updown_count=4"))
+                {
+                    float[] centre = { 0, upper ? 0 : 1, 0 };
+                    Assert.All(s.peaks, p => Assert.Equal(1, Shape.distance(p, centre), 4));
+                    s.assert_lines_on_triangles();
+                    Assert.Equal(8 * 4 + 8 * 4, s.line_edges().Count);
+                    s.assert_one_texture_point_per_vertex(uv => uv[1] == 0 || uv[1] == 1);
+                }
+            }
+        }
+
+        [Fact]
+        public void Parabolabowl_is_a_paraboloid_up_or_down()
+        {
+            foreach (bool upper in new[] { true, false })
+            {
+                using (Shape s = new Shape("Parabolabowl", "upper=" + upper))
+                {
+                    foreach (float[] p in s.peaks)
+                    {
+                        double rise = 4 * (p[0] * p[0] + p[2] * p[2]) / 4;
+                        Assert.Equal(upper ? 4 - rise : rise, p[1], 4);
+                    }
+                    s.assert_lines_on_triangles();
+                    s.assert_one_texture_point_per_vertex(uv => uv[1] == 0 || uv[1] == 1);
+                }
+            }
+        }
+
+        [Fact]
+        public void Torus_is_a_tube_round_a_ring()
+        {
+            using (Shape s = new Shape("Torus", "r_rotate=1", "r_tube=0.25"))
+            {
+                foreach (float[] p in s.peaks)
+                {
+                    Assert.Equal(0.25, Math.Sqrt(Math.Pow(axis_distance(p) - 1, 2) + p[1] * p[1]), 4);
+                }
+                s.assert_closed();
+                s.assert_lines_on_triangles();
+                Assert.All(s.coords, uv => Assert.False(float.IsNaN(uv[0]) || float.IsNaN(uv[1])));
+            }
+        }
+
+        [Fact]
+        public void Pillar_takes_other_ring_counts_for_its_ends()
+        {
+            foreach (string[] ends in new[] { new[] { "3", "4" }, new[] { "4", "3" } })
+            {
+                using (Shape s = new Shape("Pillar", "i_pillar_en_top_count=" + ends[0], "i_pillar_tate_count=2", "i_pillar_en_bottom_count=" + ends[1]))
+                {
+                    int rings = int.Parse(ends[0]) + 3 + int.Parse(ends[1]);
+                    Assert.Equal(8 * rings + 2, s.peaks.Length);
+                    foreach (float[] p in s.peaks)
+                    {
+                        Assert.True(Math.Abs(Math.Abs(p[1]) - 1) < Shape.tolerance ? axis_distance(p) < 1 + Shape.tolerance
+                                                                                 : Math.Abs(axis_distance(p) - 1) < Shape.tolerance);
+                    }
+                    s.assert_closed();
+                    s.assert_lines_on_triangles();
+                }
+            }
+        }
     }
 }

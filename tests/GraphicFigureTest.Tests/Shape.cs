@@ -236,8 +236,9 @@ namespace GraphicFigureTest.Tests
         }
 
         /// <summary>
-        /// Every vertex has one texture point in all the triangles that use it (u taken round the
-        /// seam, where 0 and 1 are one), but for the corners skip picks by their texture point.
+        /// Every vertex has one texture point in all the triangles of one side (those facing out,
+        /// or those facing in) that use it, u taken round the seam where 0 and 1 are one; but for
+        /// the corners skip picks by their texture point.
         /// </summary>
         public void assert_one_texture_point_per_vertex(Func<float[], bool> skip)
         {
@@ -248,13 +249,14 @@ namespace GraphicFigureTest.Tests
                 {
                     continue;
                 }
-                int v = vertex_index(triangles[i]);
+                int t = i - i % 3;
+                int v = vertex_index(triangles[i]) * 2 + (outwards(triangles[t], triangles[t + 1], triangles[t + 2]) > 0 ? 1 : 0);
                 float[] first;
                 if (seen.TryGetValue(v, out first))
                 {
                     double du = Math.Abs(first[0] - coords[i][0]);
                     Assert.True(Math.Abs(first[1] - coords[i][1]) < tolerance && Math.Min(du, Math.Abs(du - 1)) < tolerance,
-                                "vertex " + v + " has texture points " + string.Join(",", first) + " and " + string.Join(",", coords[i]));
+                                "vertex " + v / 2 + " has texture points " + string.Join(",", first) + " and " + string.Join(",", coords[i]));
                 }
                 else
                 {
@@ -263,30 +265,43 @@ namespace GraphicFigureTest.Tests
             }
         }
 
+        float[] centre()
+        {
+            float[] c = new float[3];
+            foreach (float[] p in peaks)
+            {
+                for (int k = 0; k < 3; k++)
+                {
+                    c[k] += p[k] / peaks.Length;
+                }
+            }
+            return c;
+        }
+
+        /// <summary>
+        /// How far the triangle's normal points away from the centre of the peaks.
+        /// </summary>
+        double outwards(float[] a, float[] b, float[] c)
+        {
+            double[] n = normal(a, b, c);
+            float[] m = centre();
+            double sum = 0;
+            for (int k = 0; k < 3; k++)
+            {
+                sum += n[k] * ((a[k] + b[k] + c[k]) / 3.0 - m[k]);
+            }
+            return sum;
+        }
+
         /// <summary>
         /// Every triangle of the figure seen from outside (from the centre of its peaks outwards)
         /// turns counter-clockwise, and none is flat.
         /// </summary>
         public void assert_faces_out()
         {
-            float[] centre = new float[3];
-            foreach (float[] p in peaks)
-            {
-                for (int k = 0; k < 3; k++)
-                {
-                    centre[k] += p[k] / peaks.Length;
-                }
-            }
             for (int i = 0; i + 2 < triangles.Length; i += 3)
             {
-                float[] a = triangles[i], b = triangles[i + 1], c = triangles[i + 2];
-                double[] n = normal(a, b, c);
-                double outwards = 0;
-                for (int k = 0; k < 3; k++)
-                {
-                    outwards += n[k] * ((a[k] + b[k] + c[k]) / 3.0 - centre[k]);
-                }
-                Assert.True(outwards > tolerance, "triangle " + i / 3 + " faces in");
+                Assert.True(outwards(triangles[i], triangles[i + 1], triangles[i + 2]) > tolerance, "triangle " + i / 3 + " faces in");
             }
         }
 
