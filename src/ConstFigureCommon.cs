@@ -107,7 +107,7 @@ namespace GraphicFigureTest
 		/// </summary>
 		public static bool get_peaks_flat_pentagon_with_center(float hen_chou, float y_point, int i_begin_point, ref float[][] pentagon_peaks_xyz, ref int pentagon_peaks_xyz_count)
 		{
-			float const_hankei = (float)(hen_chou / 1.7320507764816284);
+			float const_hankei = (float)(hen_chou / 1.1755704879760742);
 
 			pentagon_peaks_xyz_count = 0;
 

@@ -24,11 +24,11 @@ namespace GraphicFigureTest{
 				gaisetsu_r = (float) ( (double) height / 1.7320507764816284d );  
 				naisetsu_r = (float) ((double) gaisetsu_r  / 2d); 
 			} else { // LengthIsGaisetsu == true
-				// With gaisetsu_r given, the height becomes gaisetsu_r * √3 / 2. Example: parm_r =
-				// 2 gives height ≈ 1.732 and naisetsu_r = 1.
+				// With gaisetsu_r given, the height becomes gaisetsu_r * √3. Example: parm_r = 2
+				// gives height ≈ 3.464 and naisetsu_r = 1.
 				gaisetsu_r = parm_r; 
 				naisetsu_r = (float) ((double) gaisetsu_r / 2d);
-				height = (float) ((double) gaisetsu_r * 1.7320507764816284d / 2d);
+				height = (float) ((double) gaisetsu_r * 1.7320507764816284d);
 			}
 			// create peaks xyz 
 			thintriangleboard_peaks_xyz = new float[3][];

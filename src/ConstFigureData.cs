@@ -578,27 +578,14 @@ namespace GraphicFigureTest
         #region **********    三角形錐鏡配立体   の派生データ   ********************
 
         /// <summary>
-        /// 16 triangles as index triples into one peaks array. The first three rows match
-        /// triangle_funnel_pointer_2.
+        /// 3 triangles as index triples into one peaks array, facing out; triangle_funnel_pointer_2
+        /// holds the same triangles reversed.
         /// </summary>
         public static int[][] triangle_funnel_pointer =
         {
-            new int[3]{ 0,4,3 },
-            new int[3]{ 0,4,5 },
-            new int[3]{ 0,3,5 },
-            new int[3]{ 1,6,3 },
-            new int[3]{ 1,6,5 },
-            new int[3]{ 1,3,5 },
-            new int[3]{ 2,3,4 },
-            new int[3]{ 2,3,6 },
-            new int[3]{ 2,4,6 },
-            new int[3]{ 1,0,2 },
-            new int[3]{ 1,0,7 },
-            new int[3]{ 1,2,7 },
-            new int[3]{ 2,7,0 },
-            new int[3]{ 2,0,8 },
-            new int[3]{ 2,7,8 },
-            new int[3]{ 7,0,8 }
+            new int[3]{ 0,3,1 },
+            new int[3]{ 0,1,2 },
+            new int[3]{ 0,2,3 }
         };
 
         /// <summary>
@@ -606,9 +593,9 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][] triangle_funnel_pointer_2 =
         {
-            new int[3]{ 0,4,3 },
-            new int[3]{ 0,4,5 },
-            new int[3]{ 0,3,5 }
+            new int[3]{ 0,1,3 },
+            new int[3]{ 0,2,1 },
+            new int[3]{ 0,3,2 }
         };
 
         /// <summary>
@@ -616,43 +603,12 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][] triangle_funne_line_pointer =
         {
- 
-             new int[2]{ 0,3 },
-             new int[2]{ 3,2 },
-             new int[2]{ 2,4 },
-             new int[2]{ 4,0 },
-
-             new int[2]{ 0,5 },
-
-             new int[2]{ 3,7 },
-             new int[2]{ 3,8 },
-             new int[2]{ 4,6 },
-             new int[2]{ 4,9 },
-
-             new int[2]{ 5,7 },
-             new int[2]{ 5,8 },
-             new int[2]{ 5,6 },
-             new int[2]{ 5,9 },
-
-             new int[2]{ 6,1 },
-             new int[2]{ 9,8 },
-             new int[2]{ 9,10 },
-
-             new int[2]{ 8,6 },
-             new int[2]{ 6,1 },
-             new int[2]{ 8,10 },
-
-             new int[2]{ 7,11 },
-             new int[2]{ 7,12 },
-
-             new int[2]{ 11,1 },
-             new int[2]{ 11,12 },
-
-             new int[2]{ 12,13 },
-
-             new int[2]{ 13,10 },
-             new int[2]{ 13,1 }
-
+            new int[2]{ 0,1 },
+            new int[2]{ 0,2 },
+            new int[2]{ 0,3 },
+            new int[2]{ 1,2 },
+            new int[2]{ 2,3 },
+            new int[2]{ 3,1 }
         };
 
        #endregion
@@ -664,23 +620,21 @@ namespace GraphicFigureTest
          /// </summary>
          public static int[][] flat_pentagon_rotate_pointer =
          {
-             new int[]{ 0,1,2 },     
-             new int[]{ 0,3,4 },
-             new int[]{ 0,1,3 },
-             new int[]{ 0,2,4 },
-             new int[]{ 0,1,4 },
-             new int[]{ 0,2,3 },
+            new int[]{ 1,2 },
+            new int[]{ 2,3 },
+            new int[]{ 3,4 },
+            new int[]{ 4,5 },
+            new int[]{ 5,1 },
          };
 
         /// 転写面裏面
          public static int[][] flat_pentagon_rev_rotate_pointer =
          {
-             new int[]{ 0+6,1+6,2+6 },     
-             new int[]{ 0+6,3+6,4+6 },
-             new int[]{ 0+6,1+6,3+6 },
-             new int[]{ 0+6,2+6,4+6 },
-             new int[]{ 0+6,1+6,4+6 },
-             new int[]{ 0+6,2+6,3+6 },
+            new int[]{ 1,5 },
+            new int[]{ 5,4 },
+            new int[]{ 4,3 },
+            new int[]{ 3,2 },
+            new int[]{ 2,1 },
          };
 
         /// <summary>
@@ -688,22 +642,11 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][] flat_pentagonpillar_upper_pointer =
         {
-            new int[]{ 0,1,5 },     
-            new int[]{ 0,2,6 },
-            new int[]{ 0,3,7 },
-
-            new int[]{ 4,8,9 },     
-            new int[]{ 4,0,1 },
-            new int[]{ 4,0,9 },
-            new int[]{ 8,0,5 },
-
-            new int[]{ 8,0,2 },
-            new int[]{ 8,7,2 },
-            new int[]{ 3,0,7 },
-
-            new int[]{ 3,0,6 },
-            new int[]{ 3,5,6 },
-            new int[]{ 1,0,5 },
+            new int[]{ 1,2 },
+            new int[]{ 2,3 },
+            new int[]{ 3,4 },
+            new int[]{ 4,5 },
+            new int[]{ 5,1 },
          };
 
         /// <summary>
@@ -711,36 +654,11 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][] flat_pentagonpillar_lower_pointer =
         {
-             new int[]{ 1,5,10 }, 
-             new int[]{ 5,10,11 },
-             new int[]{ 2,6,11 },
-
-             new int[]{ 2,6,14 },
-             new int[]{ 6,14,19 },
-             new int[]{ 3,4,7 },
-
-             new int[]{ 4,7,8 },
-             new int[]{ 4,8,9 },
-             new int[]{ 9,13,18 },
-
-             new int[]{ 9,13,14 },
-             new int[]{ 9,14,19 },
-             new int[]{ 1,10,15 },
-
-             new int[]{ 1,9,10 },
-             new int[]{ 9,15,19 },
-             new int[]{ 15,18,19 },
-
-             new int[]{ 13,14,17 },
-             new int[]{ 7,8,12 },
-             new int[]{ 2,7,11 },
-
-             new int[]{ 11,12,16 },
-             new int[]{ 7,10,11 },
-             new int[]{ 7,10,15 },
-
-             new int[]{ 7,12,15 },
-             new int[]{ 12,15,16 },
+            new int[]{ 7,8 },
+            new int[]{ 8,9 },
+            new int[]{ 9,10 },
+            new int[]{ 10,11 },
+            new int[]{ 11,7 },
          };
 
         /// <summary>
@@ -748,36 +666,11 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][] flat_pentagonpillar_rev_lower_pointer =
         {
-             new int[]{ 1+10,5+10,10+10 }, 
-             new int[]{ 5+10,10+10,11+10 },
-             new int[]{ 2+10,6+10,11+10 },
-
-             new int[]{ 2+10,6+10,14+10 },
-             new int[]{ 6+10,14+10,19+10 },
-             new int[]{ 3+10,4+10,7+10 },
-
-             new int[]{ 4+10,7+10,8+10 },
-             new int[]{ 4+10,8+10,9+10 },
-             new int[]{ 9+10,13+10,18+10 },
-
-             new int[]{ 9+10,13+10,14+10 },
-             new int[]{ 9+10,14+10,19+10 },
-             new int[]{ 1+10,10+10,15+10 },
-
-             new int[]{ 1+10,9+10,10+10 },
-             new int[]{ 9+10,15+10,19+10 },
-             new int[]{ 15+10,18+10,19+10 },
-
-             new int[]{ 13+10,14+10,17+10 },
-             new int[]{ 7+10,8+10,12+10 },
-             new int[]{ 2+10,7+10,11+10 },
-
-             new int[]{ 11+10,12+10,16+10 },
-             new int[]{ 7+10,10+10,11+10 },
-             new int[]{ 7+10,10+10,15+10 },
-
-             new int[]{ 7+10,12+10,15+10 },
-             new int[]{ 12+10,15+10,16+10 },
+            new int[]{ 7,11 },
+            new int[]{ 11,10 },
+            new int[]{ 10,9 },
+            new int[]{ 9,8 },
+            new int[]{ 8,7 },
          };
 
 
@@ -787,17 +680,11 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][][] flat_pentagonpillar_tate_pointer =
         {
-            new int[][]{ 
-                new int[]{ 0,1,2 } ,    
-                new int[]{ 0,3,4 },
-                new int[]{ 0,1,4 },
-                new int[]{ 0,2,3 } },
-
-            new int[][]{ 
-                new int[]{ 0,1,2 } ,    
-                new int[]{ 0,3,4 },
-                new int[]{ 0,1,4 },
-                new int[]{ 0,2,3 } }
+            new int[][]{ new int[]{ 1,7,8 }, new int[]{ 8,2,1 } },
+            new int[][]{ new int[]{ 2,8,9 }, new int[]{ 9,3,2 } },
+            new int[][]{ new int[]{ 3,9,10 }, new int[]{ 10,4,3 } },
+            new int[][]{ new int[]{ 4,10,11 }, new int[]{ 11,5,4 } },
+            new int[][]{ new int[]{ 5,11,7 }, new int[]{ 7,1,5 } },
         };
 
         /// <summary>
@@ -805,20 +692,11 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][] flat_pentagonpyramid_bottom_pointer =
         {
-            new int[]{ 0,1,5 },     
-            new int[]{ 0,2,6 },
-            new int[]{ 0,3,7 },
-            new int[]{ 0,4,8 },
-            new int[]{ 0,4,1 },
-            new int[]{ 0,5,9 },
-            new int[]{ 0,1,9 },
-
-            new int[]{ 0,6,10 },     
-            new int[]{ 0,2,10 },
-            new int[]{ 0,7,11 },
-            new int[]{ 0,3,11 },
-            new int[]{ 0,8,12 },
-            new int[]{ 0,4,12 },
+            new int[]{ 1,2 },
+            new int[]{ 2,3 },
+            new int[]{ 3,4 },
+            new int[]{ 4,5 },
+            new int[]{ 5,1 },
         };
 
         /// <summary>
@@ -826,27 +704,11 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][] flat_pentagonpyramid_upper_pointer =
         {
-             new int[]{ 13,18,19 }, 
-             new int[]{ 18,19,20 },
-             new int[]{ 14,15,22 },
-             new int[]{ 15,22,23 },
-             new int[]{ 16,17,24 },
-             new int[]{ 17,24,25 },
-
-             new int[]{ 21,14,15 },
-             new int[]{ 21,23,26 },
-             new int[]{ 23,26,27 },
-             new int[]{ 25,21,28 },
-             new int[]{ 21,28,29 },
-
-             new int[]{ 19,20,30 },
-             new int[]{ 18,20,31 },
-             new int[]{ 27,30,31 },
-             new int[]{ 30,31,32 },
-             new int[]{ 15,23,33 },
-             new int[]{ 23,26,33 },
-             new int[]{ 27,31,33 },
-             new int[]{ 31,32,33 },
+            new int[]{ 2,3 },
+            new int[]{ 3,4 },
+            new int[]{ 4,5 },
+            new int[]{ 5,6 },
+            new int[]{ 6,2 },
         };
 
 
@@ -855,23 +717,16 @@ namespace GraphicFigureTest
       /// 表側　左側5角形 
        public static int[][] flat_pentagonpyramid_triangles_boushi_pointer =
        { 
-                 new int[]{ 0,2,4 },     
-                 new int[]{ 0,3,4 },
-
-                 new int[]{ 5,6,10 },     
-                 new int[]{ 5,8,10 },
-
-                 new int[]{ 5,7,11 },     
-                 new int[]{ 5,9,11 },
-
-                 new int[]{ 12,14,16 },     
-                 new int[]{ 12,17,16 },
-
-                 new int[]{ 18,21,22 },     
-                 new int[]{ 18,20,22 },
-
-                 new int[]{ 18,25,26 },     
-                 new int[]{ 18,23,26 },
+            new int[]{ 6,1,2 },
+            new int[]{ 6,2,3 },
+            new int[]{ 6,3,4 },
+            new int[]{ 6,4,5 },
+            new int[]{ 6,5,1 },
+            new int[]{ 1,5,0 },
+            new int[]{ 5,4,0 },
+            new int[]{ 4,3,0 },
+            new int[]{ 3,2,0 },
+            new int[]{ 2,1,0 },
         };
 
         ///   三角面
@@ -879,23 +734,16 @@ namespace GraphicFigureTest
       /// 表側　左側5角形 
        public static int[][] flat_pentagonpyramid_triangles_tsubo_pointer =
        { 
-                 new int[]{ 3,25,32 },     
-                 new int[]{ 0,25,32 },
-
-                 new int[]{ 2,23,25 },     
-                 new int[]{ 25,28,32 },
-
-                 new int[]{ 4,28,32 },     
-                 new int[]{ 0,4,28 },
-
-                 new int[]{ 0,22,27 },     
-                 new int[]{ 0,4,27 },
-
-                 new int[]{ 0,5,29 },     
-                 new int[]{ 0,22,29 },
-
-                 new int[]{ 0,3,30 } ,
-                 new int[]{ 0,5,30 },
+            new int[]{ 0,3,2 },
+            new int[]{ 0,4,3 },
+            new int[]{ 0,5,4 },
+            new int[]{ 0,6,5 },
+            new int[]{ 0,2,6 },
+            new int[]{ 2,3,1 },
+            new int[]{ 3,4,1 },
+            new int[]{ 4,5,1 },
+            new int[]{ 5,6,1 },
+            new int[]{ 6,2,1 },
         };
 
         #region *******************   三角錐方向データ   の派生データ   *****************
@@ -906,71 +754,53 @@ namespace GraphicFigureTest
         public static float[][][] coord_boushi_val =
         {
              new float[3][]{//0
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,1 },
-                 new float[]{ 1,1,1 } },
-
+                 new float[]{ 0.5f,0.0f }, new float[]{ 0.0f,1.0f }, new float[]{ 1.0f,1.0f } },
              new float[3][]{//1
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,0 },
-                 new float[]{ 1,-2,-2 } },
-
+                 new float[]{ 0.5f,0.0f }, new float[]{ 0.0f,1.0f }, new float[]{ 1.0f,1.0f } },
              new float[3][]{//2
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,1 },
-                 new float[]{1,-2,-2 } },
-
+                 new float[]{ 0.5f,0.0f }, new float[]{ 0.0f,1.0f }, new float[]{ 1.0f,1.0f } },
              new float[3][]{//3
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,1 },
-                 new float[]{ 1,1,1 } },
-
+                 new float[]{ 0.5f,0.0f }, new float[]{ 0.0f,1.0f }, new float[]{ 1.0f,1.0f } },
              new float[3][]{//4
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,0 },
-                 new float[]{ 1,-2,-2 } },
-
+                 new float[]{ 0.5f,0.0f }, new float[]{ 0.0f,1.0f }, new float[]{ 1.0f,1.0f } },
              new float[3][]{//5
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,1 },
-                 new float[]{ 1,1,-2 } }
+                 new float[]{ 0.5f,0.0f }, new float[]{ 0.02447173f,0.3454915f }, new float[]{ 0.5f,0.5f } },
+             new float[3][]{//6
+                 new float[]{ 0.02447173f,0.3454915f }, new float[]{ 0.20610738f,0.9045085f }, new float[]{ 0.5f,0.5f } },
+             new float[3][]{//7
+                 new float[]{ 0.20610738f,0.9045085f }, new float[]{ 0.7938926f,0.9045085f }, new float[]{ 0.5f,0.5f } },
+             new float[3][]{//8
+                 new float[]{ 0.7938926f,0.9045085f }, new float[]{ 0.97552824f,0.3454915f }, new float[]{ 0.5f,0.5f } },
+             new float[3][]{//9
+                 new float[]{ 0.97552824f,0.3454915f }, new float[]{ 0.5f,0.0f }, new float[]{ 0.5f,0.5f } },
         };
 
         /// <summary>
-        /// Six entries, indexed 0 to 5 like coord_boushi_val. Each entry holds three 3-float
-        /// vectors.
+        /// Ten entries, indexed 0 to 9 like coord_boushi_val. Each entry holds three 2-float
+        /// texture points.
         /// </summary>
         public static float[][][] coord_tsubo_val =
         {
              new float[3][]{//0
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,1 },
-                 new float[]{ 0,0,2 } },
-
+                 new float[]{ 0.5f,1.0f }, new float[]{ 1.0f,0.0f }, new float[]{ 0.0f,0.0f } },
              new float[3][]{//1
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,0 },
-                 new float[]{ -1,-1,-1 } },
-
+                 new float[]{ 0.5f,1.0f }, new float[]{ 1.0f,0.0f }, new float[]{ 0.0f,0.0f } },
              new float[3][]{//2
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,1 },
-                 new float[]{ -1,-1,-2 } },
-
+                 new float[]{ 0.5f,1.0f }, new float[]{ 1.0f,0.0f }, new float[]{ 0.0f,0.0f } },
              new float[3][]{//3
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,1 },
-                 new float[]{ 0,-1,-0 } },
-
+                 new float[]{ 0.5f,1.0f }, new float[]{ 1.0f,0.0f }, new float[]{ 0.0f,0.0f } },
              new float[3][]{//4
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,-1,-1 } },
-
+                 new float[]{ 0.5f,1.0f }, new float[]{ 1.0f,0.0f }, new float[]{ 0.0f,0.0f } },
              new float[3][]{//5
-                 new float[]{ 0,0,0 },
-                 new float[]{ 0,0,1 },
-                 new float[]{ 1,-1,0 } }
+                 new float[]{ 0.5f,0.0f }, new float[]{ 0.02447173f,0.3454915f }, new float[]{ 0.5f,0.5f } },
+             new float[3][]{//6
+                 new float[]{ 0.02447173f,0.3454915f }, new float[]{ 0.20610738f,0.9045085f }, new float[]{ 0.5f,0.5f } },
+             new float[3][]{//7
+                 new float[]{ 0.20610738f,0.9045085f }, new float[]{ 0.7938926f,0.9045085f }, new float[]{ 0.5f,0.5f } },
+             new float[3][]{//8
+                 new float[]{ 0.7938926f,0.9045085f }, new float[]{ 0.97552824f,0.3454915f }, new float[]{ 0.5f,0.5f } },
+             new float[3][]{//9
+                 new float[]{ 0.97552824f,0.3454915f }, new float[]{ 0.5f,0.0f }, new float[]{ 0.5f,0.5f } },
         };
 
         #endregion

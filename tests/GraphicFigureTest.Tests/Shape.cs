@@ -281,7 +281,7 @@ namespace GraphicFigureTest.Tests
         /// <summary>
         /// How far the triangle's normal points away from the centre of the peaks.
         /// </summary>
-        double outwards(float[] a, float[] b, float[] c)
+        public double outwards(float[] a, float[] b, float[] c)
         {
             double[] n = normal(a, b, c);
             float[] m = centre();
