@@ -810,10 +810,10 @@ namespace GraphicFigureTest
 
             thinsquareboard_peaks_xyz = new float[4][];
 
-            // The helper receives the inner radius, not the outer one, and writes the count
-            // itself, replacing the zero set above.
+            // The helper receives the side, twice the inner radius, and writes the count itself,
+            // replacing the zero set above.
             bool ret = ConstFigureCommon.get_peaks_flat_square(
-                naisetsu_r,
+                naisetsu_r * 2,
                 0,
                 0,
                 ref thinsquareboard_peaks_xyz,

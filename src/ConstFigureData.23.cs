@@ -584,8 +584,8 @@ namespace GraphicFigureTest
             else
             {
                 // When the length is taken as the outer measure, it is divided by the square root
-                // of 2. For example, r_length = 2 gives about 1.414, which is then halved below to
-                // about 0.707.
+                // of 2. For example, r_length = 2 gives about 1.414, the side of the square whose
+                // diagonal is 2.
                 r_hankei_aite = r_length / 1.4142135623731F;
             }
 
@@ -599,7 +599,7 @@ namespace GraphicFigureTest
             r_chijimi = new float[4][];
             // r_chijimi receives the 4 base corner points of the flat square, which are rotated
             // below.
-            isComplete = ConstFigureCommon.get_peaks_flat_square(r_hankei, 0f, 0, ref r_chijimi, ref i_ketazu);
+            isComplete = ConstFigureCommon.get_peaks_flat_square(r_hankei_aite, 0f, 0, ref r_chijimi, ref i_ketazu);
 
             mixed_thinsquareboard_peaks_xyz_count = 0;
 

@@ -466,8 +466,8 @@ namespace GraphicFigureTest
                 /*******************************************************/
                 /*******************************************************/
                 i = 2;
-                // The side bands are mapped as in the upper branch. Band m runs from y = (m+1)/u
-                // to (m+2)/u, and x = n / i_cone_circle_count on both edges.
+                // Band m runs from y = m/u to (m+1)/u, as the tip fan's v runs from the rim, and
+                // x = n / i_cone_circle_count on both edges.
                 cone_coord_xy[i] = new float[i_cone_updown_count - 1][][][][];
                 for (m = 0; m <= i_cone_updown_count - 2; ++m)
                     {
@@ -502,19 +502,19 @@ namespace GraphicFigureTest
                         {
                         array1 = new float[2];
                         array1[0] = Convert.ToSingle((peak_prev) * n * calc5);
-                        array1[1] = Convert.ToSingle(peak_div2 * ((m + 1) * calc6));
+                        array1[1] = Convert.ToSingle(peak_div2 * ((m) * calc6));
 
                         array3 = new float[2];
                         array3[0] = Convert.ToSingle(peak * (n) * calc4);
-                        array3[1] = Convert.ToSingle((peak_div2) * ((m + 2)) * calc6);
+                        array3[1] = Convert.ToSingle((peak_div2) * ((m + 1)) * calc6);
 
                         array2 = new float[2];
                         array2[0] = Convert.ToSingle(peak_prev * (n + 1) * calc5);
-                        array2[1] = Convert.ToSingle((peak_div2) * ((m + 1)) * calc6);
+                        array2[1] = Convert.ToSingle((peak_div2) * ((m)) * calc6);
 
                         array4_chk = new float[2];
                         array4_chk[0] = Convert.ToSingle(peak * (n + 1) * calc4);
-                        array4_chk[1] = Convert.ToSingle((peak_div2) * ((m + 2)) * calc6);
+                        array4_chk[1] = Convert.ToSingle((peak_div2) * ((m + 1)) * calc6);
 
                         cone_coord_xy[i][m][n] = new float[2][][];
                         cone_coord_xy[i][m][n][0] = new float[3][];

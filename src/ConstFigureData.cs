@@ -814,14 +814,7 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][] thinsquareboard_line_pointer =
         {
-            new int[2]{0,4},new int[2]{0,5},new int[2]{0,1},new int[2]{0,6},
-            new int[2]{7,3},new int[2]{7,2},new int[2]{7,1},new int[2]{7,6},
-            new int[2]{5,2},new int[2]{5,4},new int[2]{5,7},
-            new int[2]{1,2},new int[2]{1,3},new int[2]{1,5},
-            new int[2]{6,2},new int[2]{6,4},new int[2]{6,7},
-            new int[2]{3,4},new int[2]{3,6},new int[2]{3,1},
-            new int[2]{2,7},new int[2]{2,1},new int[2]{2,6},
-            new int[2]{4,5},new int[2]{4,3},new int[2]{4,6}
+            new int[2]{0,1},new int[2]{1,2},new int[2]{2,3},new int[2]{3,0}
          };
 
         /// <summary>
@@ -829,41 +822,13 @@ namespace GraphicFigureTest
         /// </summary>
         public static int[][][] thinsquareboard_triangles_pointer =
         {
-            new int[4][]{ 
-                 new int[3]{ 0,4,5 },
-                 new int[3]{ 0,5,1 },
-                 new int[3]{ 0,1,6 },
-                 new int[3]{ 0,4,6 }},
+            new int[2][]{
+                 new int[3]{ 2,3,0 },
+                 new int[3]{ 0,1,2 }},
 
-            new int[4][]{
-                 new int[3]{ 7,3,2 },
-                 new int[3]{ 7,2,1 },
-                 new int[3]{ 7,1,6 },
-                 new int[3]{ 7,3,6 }},
-
-            new int[4][]{
-                 new int[3]{ 5,2,4 },
-                 new int[3]{ 5,2,7 },
-                 new int[3]{ 1,5,1 },
-                 new int[3]{ 1,3,1 }},
-
-            new int[4][]{
-                 new int[3]{ 6,2,4 },
-                 new int[3]{ 6,2,7 },
-                 new int[3]{ 3,4,6 },
-                 new int[3]{ 3,6,1 }},
-
-            new int[4][]{
-                 new int[3]{ 2,7,1 },
-                 new int[3]{ 2,7,6 },
-                 new int[3]{ 2,1,6 },
-                 new int[3]{ 4,5,3 }},
-
-            new int[4][]{
-                 new int[3]{ 4,5,4 },
-                 new int[3]{ 4,3,6 },
-                 new int[3]{ 5,3,6 },
-                 new int[3]{ 4,5,3 }}       
+            new int[2][]{
+                 new int[3]{ 0,3,2 },
+                 new int[3]{ 2,1,0 }}
         };
 
         /// <summary>
@@ -871,53 +836,13 @@ namespace GraphicFigureTest
         /// </summary>
         public static float[][][] thinsquareboard_coord_values =
         {
-            new float[6][]{ 
-                 new float[]{ 0 ,0 },
-                 new float[]{ 1 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 0 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 1 ,0}},
+            new float[2][]{
+                 new float[6]{ 0,0, 0,1, 1,1 },
+                 new float[6]{ 1,1, 1,0, 0,0 }},
 
-            new float[6][]{
-                 new float[]{ 0 ,0 },
-                 new float[]{ 1 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 0 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 1 ,0}},
-
-             new float[6][]{
-                 new float[]{ 0 ,0 },
-                 new float[]{ 1 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 0 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 1 ,0}},
-
-             new float[6][]{
-                 new float[]{ 0 ,0 },
-                 new float[]{ 1 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 0 ,1},
-                 new float[]{ 0 ,0},
-                 new float[]{ 1 ,0}},
-
-             new float[6][]{
-                 new float[]{ 0 ,0 },
-                 new float[]{ 1 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 0 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 1 ,0}},
-
-             new float[6][]{
-                 new float[]{ 0 ,0 },
-                 new float[]{ 1 ,0},
-                 new float[]{ 1 ,1},
-                 new float[]{ 0 ,0},
-                 new float[]{ 0 ,1},
-                 new float[]{ 1 ,0}}       
+            new float[2][]{
+                 new float[6]{ 1,1, 0,1, 0,0 },
+                 new float[6]{ 0,0, 1,0, 1,1 }}
         };
 
         #endregion

@@ -88,5 +88,58 @@ namespace GraphicFigureTest.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Thinsquareboard_has_sides_of_the_typed_length_or_corners_on_the_typed_radius()
+        {
+            foreach (bool gaisetsu in new[] { false, true })
+            {
+                using (Shape s = new Shape("Thinsquareboard", "LengthIsGaisetsu=" + gaisetsu))
+                {
+                    Assert.Equal(4, s.line_edges().Count);
+                    Assert.Equal(gaisetsu ? 2.828 : 2, s.line_lengths().Single(), 3);
+                    Assert.All(s.peaks, p => Assert.Equal(s.field("gaisetsu_r"), axis_distance(p), 4));
+                    s.assert_lines_on_triangles();
+                    Assert.Equal(4, s.triangles.Length / 3);
+                    Assert.Equal(new[] { -1.0, -1.0, 1.0, 1.0 }, Enumerable.Range(0, 4).Select(t =>
+                        Math.Sign(Shape.normal(s.triangles[3 * t], s.triangles[3 * t + 1], s.triangles[3 * t + 2])[1]) * 1.0).OrderBy(y => y));
+                }
+            }
+        }
+
+        [Fact]
+        public void mixed_Thinsquareboard_has_sides_or_diagonals_of_the_typed_length()
+        {
+            foreach (bool gaisetsu in new[] { false, true })
+            {
+                using (Shape s = new Shape("mixed_Thinsquareboard", "LengthIsGaisetsu=" + gaisetsu))
+                {
+                    Assert.Equal(gaisetsu ? 1.414 : 2, s.line_lengths().Single(), 3);
+                    Assert.Equal(gaisetsu ? 2 : 2.828, Shape.distance(s.peaks[0], s.peaks[2]), 3);
+                    s.assert_lines_on_triangles();
+                }
+            }
+        }
+
+        [Fact]
+        public void Cone_downwards_has_its_texture_v_along_the_slant()
+        {
+            using (Shape s = new Shape("Cone", "upper=False"))
+            {
+                for (int i = 0; i < s.triangles.Length; i += 3)
+                {
+                    double[] n = Shape.normal(s.triangles[i], s.triangles[i + 1], s.triangles[i + 2]);
+                    if (Math.Abs(n[0]) + Math.Abs(n[2]) < 1e-6)
+                    {
+                        continue;
+                    }
+                    for (int k = i; k < i + 3; k++)
+                    {
+                        Assert.Equal((2 - s.triangles[k][1]) / 2, s.coords[k][1], 4);
+                    }
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
     }
 }
