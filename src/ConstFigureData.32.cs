@@ -574,8 +574,8 @@ namespace GraphicFigureTest
             spiraltube_coord_xy[ia] = new float[i_spiraltube_step_count][][][][][];
             for (i = 0; i < i_spiraltube_step_count; i++)
             {
-                spiraltube_coord_xy[ia][i] = new float[i_spiraltube_circle][][][][];
-                for (j = 0; j < i_spiraltube_circle; j++)
+                spiraltube_coord_xy[ia][i] = new float[(i == i_spiraltube_step_count - 1) ? (i_spiraltube_circle - 1) : i_spiraltube_circle][][][][];
+                for (j = 0; j < spiraltube_coord_xy[ia][i].Length; j++)
                 {
                     spiraltube_coord_xy[ia][i][j] = new float[i_spiraltube_tube][][][];
                     for (j2 = 0; j2 < i_spiraltube_tube; j2++)
@@ -583,7 +583,8 @@ namespace GraphicFigureTest
                         // The u coordinate is the spine index divided by step_count * circle,
                         // because circle_y_rxy times circle_y_rxy_inverse cancels the length back
                         // to 1 / (step_count * circle). With 5 steps and 20 points per turn, u
-                        // grows by 0.01 per point and x2 for index 99 is 1.0.
+                        // grows by 0.01 per point. The spine ends at its last point, so the last
+                        // turn has one cell fewer and its last x2, for index 98, is 0.99.
                         x1 = (float)(circle_y_rxy[j2] * circle_y_rxy_inverse[j2] * (i * i_spiraltube_circle + j));
                         x2 = (float)(circle_y_rxy[j2] * circle_y_rxy_inverse[j2] * (i * i_spiraltube_circle + j + 1));
 
@@ -658,8 +659,8 @@ namespace GraphicFigureTest
             spiraltube_coord_xy[ia] = new float[i_spiraltube_step_count][][][][][];
             for (i = 0; i < i_spiraltube_step_count; i++)
             {
-                spiraltube_coord_xy[ia][i] = new float[i_spiraltube_circle][][][][];
-                for (j = 0; j < i_spiraltube_circle; j++)
+                spiraltube_coord_xy[ia][i] = new float[(i == i_spiraltube_step_count - 1) ? (i_spiraltube_circle - 1) : i_spiraltube_circle][][][][];
+                for (j = 0; j < spiraltube_coord_xy[ia][i].Length; j++)
                 {
                     spiraltube_coord_xy[ia][i][j] = new float[i_spiraltube_tube][][][];
                     for (j2 = 0; j2 < i_spiraltube_tube; j2++)

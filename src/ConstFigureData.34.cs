@@ -216,10 +216,10 @@ namespace GraphicFigureTest
                 {
                     #region a=bの場合
                     int section = 0;
-                    // This branch makes ido_count - 2 meridian rows, so ido_count must be at least
-                    // 2. It reads rings 0 through ido_count - 2.
-                    halfellipticalball_lines_xyz[section] = new float[ido_count - 2][][][];
-                    for (int ido = 0; ido <= ido_count - 3; ido++)
+                    // This branch makes ido_count - 1 meridian rows. It reads rings 0 through
+                    // ido_count - 1.
+                    halfellipticalball_lines_xyz[section] = new float[ido_count - 1][][][];
+                    for (int ido = 0; ido <= ido_count - 2; ido++)
                     {
                         halfellipticalball_lines_xyz[section][ido] = new float[keido_count][][];
                         for (int keido = 0; keido < keido_count; keido++)
@@ -231,15 +231,15 @@ namespace GraphicFigureTest
                         }
                     }
 
-                    // The spokes start from ring ido_count - 3 and end at the pole peaks[1][0][0].
-                    // ido_count must be at least 3 here, or the ring index is negative.
+                    // The spokes start from the last ring, ido_count - 1, the one the triangles fan
+                    // from, and end at the pole peaks[1][0][0].
                     section = 1;
                     halfellipticalball_lines_xyz[section] = new float[1][][][];
                     halfellipticalball_lines_xyz[section][0] = new float[keido_count][][];
                     for (int keido = 0; keido < keido_count; keido++)
                     {
                         halfellipticalball_lines_xyz[section][0][keido] = new float[2][];
-                        FigureUtilCommon.ArrayNewCopyFloat3(ref halfellipticalball_lines_xyz[section][0][keido][0], halfellipticalball_peaks_xyz[0][ido_count - 3][keido]);
+                        FigureUtilCommon.ArrayNewCopyFloat3(ref halfellipticalball_lines_xyz[section][0][keido][0], halfellipticalball_peaks_xyz[0][ido_count - 1][keido]);
                         FigureUtilCommon.ArrayNewCopyFloat3(ref halfellipticalball_lines_xyz[section][0][keido][1], halfellipticalball_peaks_xyz[1][0][0]);
                         halfellipticalball_lines_xyz_count += 2 * 3;
                     }
@@ -304,10 +304,10 @@ namespace GraphicFigureTest
                     }
 
                     section = 2;
-                    // This branch makes ring rows only for rings 0 through ido_count - 2. The
-                    // count therefore does not include the segments of ring ido_count - 1.
-                    halfellipticalball_lines_xyz[section] = new float[ido_count - 1][][][];
-                    for (int ido = 0; ido < ido_count - 1; ido++)
+                    // This branch makes ring rows for rings 0 through ido_count - 1, the last ring
+                    // next to the bottom point included.
+                    halfellipticalball_lines_xyz[section] = new float[ido_count][][][];
+                    for (int ido = 0; ido <= ido_count - 1; ido++)
                     {
                         halfellipticalball_lines_xyz[section][ido] = new float[keido_count][][];
                         for (int keido = 0; keido < keido_count; keido++)

@@ -234,8 +234,8 @@ namespace GraphicFigureTest
                             hoiIdoCwvWXY2[1] = 0.0f;
 
                             /* 配列 */
-                            retB = FigureUtilCommon.ArrayNewCopyFloat2(ref halfellipticalball_coord_xy[tarF][0][hoiIdoTeiH][0][0], hoiIdoCwvWXY);
-                            retB = FigureUtilCommon.ArrayNewCopyFloat2(ref halfellipticalball_coord_xy[tarF][0][hoiIdoTeiH][0][1], hoiIdoCwvWXY1);
+                            retB = FigureUtilCommon.ArrayNewCopyFloat2(ref halfellipticalball_coord_xy[tarF][0][hoiIdoTeiH][0][0], hoiIdoCwvWXY1);
+                            retB = FigureUtilCommon.ArrayNewCopyFloat2(ref halfellipticalball_coord_xy[tarF][0][hoiIdoTeiH][0][1], hoiIdoCwvWXY);
                             retB = FigureUtilCommon.ArrayNewCopyFloat2(ref halfellipticalball_coord_xy[tarF][0][hoiIdoTeiH][0][2], hoiIdoCwvWXY2);
                             halfellipticalball_coord_xy_count = halfellipticalball_coord_xy_count + 6;
                         }

@@ -220,10 +220,9 @@ internal sealed partial class ConstFigureData {
     for (ring = 0; ring < i_spiralringed_tubes_ring_rotate; ring = ring + 1) {
       offset = ring_offsets[ring];
       pillar_count = 0;
-      // The pillar is built centred on the origin. The tube radius is passed with a top of +r/2
-      // and a bottom of -r/2, so r = 2 spans z from 1 to -1 before the ring offset moves it into
-      // place.
-      bret = ConstFigureCommon.get_peaks_pillar_up_to_down(r_spiralringed_tubes_tube, (float)(r_spiralringed_tubes_tube / 2.0), (float)(0.0 - r_spiralringed_tubes_tube / 2.0), i_circle_count, i_tate_count, 0, ref spiralringed_tubes_peaks_xyz[ring], ref pillar_count);
+      // The pillar is built centred on the origin with the tube radius, a top of +h/2 and a
+      // bottom of -h/2, so h = 2 spans z from 1 to -1 before the ring offset moves it into place.
+      bret = ConstFigureCommon.get_peaks_pillar_up_to_down(r_spiralringed_tubes_tube, (float)(h_height / 2.0), (float)(0.0 - h_height / 2.0), i_circle_count, i_tate_count, 0, ref spiralringed_tubes_peaks_xyz[ring], ref pillar_count);
       spiralringed_tubes_peaks_xyz_count = spiralringed_tubes_peaks_xyz_count + pillar_count;
       // The bound uses <= because the pillar has i_tate_count + 1 rows of peaks, one more than the
       // number of bands between them.
@@ -289,8 +288,8 @@ internal sealed partial class ConstFigureData {
         // Side 1 holds the lines around each row. The last circle point links back to circle 0,
         // which closes the loop.
         if (circle == i_spiralringed_circle_count - 1) {
-          spiralringed_tubes_lines_xyz[ring][side][circle] = new float[i_spiralringed_tate_count][][];
-          for (tate = 0; tate < i_spiralringed_tate_count; tate = tate + 1) {
+          spiralringed_tubes_lines_xyz[ring][side][circle] = new float[i_spiralringed_tate_count + 1][][];
+          for (tate = 0; tate <= i_spiralringed_tate_count; tate = tate + 1) {
             spiralringed_tubes_lines_xyz[ring][side][circle][tate] = new float[2][];
             spiralringed_tubes_lines_xyz[ring][side][circle][tate][0] = new float[3];
             spiralringed_tubes_lines_xyz[ring][side][circle][tate][0][0] = spiralringed_tubes_peaks_xyz[ring][0][tate][circle][0];
@@ -303,8 +302,8 @@ internal sealed partial class ConstFigureData {
             spiralringed_tubes_lines_xyz_count = spiralringed_tubes_lines_xyz_count + 6;
           }
         } else {
-          spiralringed_tubes_lines_xyz[ring][side][circle] = new float[i_spiralringed_tate_count][][];
-          for (tate = 0; tate < i_spiralringed_tate_count; tate = tate + 1) {
+          spiralringed_tubes_lines_xyz[ring][side][circle] = new float[i_spiralringed_tate_count + 1][][];
+          for (tate = 0; tate <= i_spiralringed_tate_count; tate = tate + 1) {
             spiralringed_tubes_lines_xyz[ring][side][circle][tate] = new float[2][];
             spiralringed_tubes_lines_xyz[ring][side][circle][tate][0] = new float[3];
             spiralringed_tubes_lines_xyz[ring][side][circle][tate][0][0] = spiralringed_tubes_peaks_xyz[ring][0][tate][circle][0];

@@ -192,5 +192,32 @@ namespace GraphicFigureTest.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Halfellipticalball_is_half_an_ellipsoid_up_or_down()
+        {
+            foreach (bool upper in new[] { true, false })
+            {
+                foreach (string[] ab in new[] { new[] { "1", "1" }, new[] { "1", "2" }, new[] { "2", "1" } })
+                {
+                    using (Shape s = new Shape("Halfellipticalball", "upper=" + upper, "a=" + ab[0], "b=" + ab[1]))
+                    {
+                        float a = float.Parse(ab[0]), b = float.Parse(ab[1]);
+                        foreach (float[] p in s.peaks)
+                        {
+                            double y = upper ? p[1] : p[1] - b;
+                            Assert.Equal(1, (p[0] * p[0] + p[2] * p[2]) / (a * a) + y * y / (b * b), 4);
+                        }
+                        s.assert_lines_on_triangles();
+                        Assert.Equal(8 * 4 + 8 * 4, s.line_edges().Count);
+                        s.assert_one_texture_point_per_vertex(uv => uv[1] == 0 || uv[1] == 1);
+                    }
+                }
+                using (Shape s = new Shape("Halfellipticalball", "upper=" + upper, "ido_count=2"))
+                {
+                    s.assert_lines_on_triangles();
+                }
+            }
+        }
     }
 }

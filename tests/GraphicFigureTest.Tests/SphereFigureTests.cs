@@ -159,5 +159,34 @@ namespace GraphicFigureTest.Tests
                 Assert.Equal(8 * 56, s.line_edges().Count);
             }
         }
+
+        [Fact]
+        public void Spiraltube_winds_a_tube_round_a_helix()
+        {
+            using (Shape s = new Shape("Spiraltube"))
+            {
+                foreach (float[] c in tube_sections(s, 6, 1))
+                {
+                    Assert.Equal(5, Math.Sqrt(c[0] * c[0] + c[2] * c[2]), 3);
+                }
+                s.assert_lines_on_triangles();
+            }
+        }
+
+        [Fact]
+        public void spiralringed_Tubes_stand_pillars_of_the_typed_height()
+        {
+            using (Shape s = new Shape("spiralringed_Tubes"))
+            {
+                Assert.Equal(8 * 40, s.peaks.Length);
+                for (int n = 0; n < 8; n++)
+                {
+                    float[][] pillar = s.peaks.Skip(n * 40).Take(40).ToArray();
+                    Assert.Equal(1, pillar.Max(p => p[1]) - pillar.Min(p => p[1]), 4);
+                }
+                s.assert_lines_on_triangles();
+                Assert.Equal(8 * (8 * 4 + 8 * 5), s.line_edges().Count);
+            }
+        }
     }
 }
