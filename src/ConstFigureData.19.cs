@@ -615,20 +615,20 @@ namespace GraphicFigureTest
                 {
 
                     ar_coord = new float[2];
-                    // On this cap x is negated rather than z, so the fan is mirrored horizontally
-                    // around the centre.
-                    ar_coord[0] = (float)(0.5 - circlecup_peaks_xyz[1][j_int][k][0] * inv_r_circle_x2);
+                    // This cap takes x and z as the bands around it do, so the texture runs on
+                    // across the ring they share.
+                    ar_coord[0] = (float)(0.5 + circlecup_peaks_xyz[1][j_int][k][0] * inv_r_circle_x2);
                     ar_coord[1] = (float)(0.5 + circlecup_peaks_xyz[1][j_int][k][2] * inv_r_circle_x2);
                     if (k == (i_circle_parm - 1))
                     {
                         ar_coord_next = new float[2];
-                        ar_coord_next[0] = (float)(0.5 - circlecup_peaks_xyz[1][j_int][0][0] * inv_r_circle_x2);
+                        ar_coord_next[0] = (float)(0.5 + circlecup_peaks_xyz[1][j_int][0][0] * inv_r_circle_x2);
                         ar_coord_next[1] = (float)(0.5 + circlecup_peaks_xyz[1][j_int][0][2] * inv_r_circle_x2);
                     }
                     else
                     {
                         ar_coord_next = new float[2];
-                        ar_coord_next[0] = (float)(0.5 - circlecup_peaks_xyz[1][j_int][(k + 1)][0] * inv_r_circle_x2);
+                        ar_coord_next[0] = (float)(0.5 + circlecup_peaks_xyz[1][j_int][(k + 1)][0] * inv_r_circle_x2);
                         ar_coord_next[1] = (float)(0.5 + circlecup_peaks_xyz[1][j_int][(k + 1)][2] * inv_r_circle_x2);
                     }
 

@@ -120,6 +120,7 @@ namespace GraphicFigureTest.Tests
                         Assert.True(on_wall || on_floor, string.Join(", ", p));
                     }
                     s.assert_lines_on_triangles();
+                    s.assert_one_texture_point_per_vertex(uv => uv[1] == 0 || uv[1] == 1);
                 }
             }
         }
