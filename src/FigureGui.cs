@@ -40,6 +40,10 @@ namespace FigureGui
 
             figure_list.Dock = DockStyle.Top;
             figure_list.Height = 300;
+            // Drawn by hand with room below the text: Mono's own drawing cuts off the underscores.
+            figure_list.DrawMode = DrawMode.OwnerDrawFixed;
+            figure_list.ItemHeight = figure_list.Font.Height + 4;
+            figure_list.DrawItem += figure_list_DrawItem;
             foreach (FigureEntry entry in FigureCatalog.figures)
             {
                 figure_list.Items.Add(entry.name);
@@ -73,6 +77,12 @@ namespace FigureGui
         FigureEntry chosen
         {
             get { return FigureCatalog.figures[figure_list.SelectedIndex]; }
+        }
+
+        void figure_list_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            TextRenderer.DrawText(e.Graphics, FigureCatalog.figures[e.Index].name, e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter);
         }
 
         void figure_list_SelectedIndexChanged(object sender, EventArgs e)

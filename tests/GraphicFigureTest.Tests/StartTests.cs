@@ -66,6 +66,20 @@ namespace GraphicFigureTest.Tests
         }
 
         [Fact]
+        public void a_generator_returning_false_is_named_and_nothing_is_handed_on()
+        {
+            FigureEntry tubes = FigureCatalog.find("sphered_Tubes");
+            string[] typed = tubes.parms.Select(p => p.name == "ido_mawari_count" ? "2" : p.value).ToArray();
+            using (FigureMaker maker = new FigureMaker())
+            {
+                Assert.False(maker.build_figure(tubes, FigureMaker.check_values(tubes, typed)));
+                Assert.Equal("sphered_tubes_peaks_xyz_generate", maker.failed);
+                Assert.False(((sphered_Tubes)maker.figure).ret_bool);
+                Assert.True(maker.peaks_parm == null && maker.lines_parm == null);
+            }
+        }
+
+        [Fact]
         public void colours_are_spread_over_the_slots()
         {
             float[][] palette = { new float[] { 1, 0, 0, 1 }, new float[] { 0, 1, 0, 1 }, new float[] { 0, 0, 1, 1 } };
