@@ -9,18 +9,13 @@ namespace GraphicFigureTest.Tests
     /// </summary>
     public class BoardTests
     {
-        static double axis_distance(float[] p)
-        {
-            return Math.Sqrt(p[0] * p[0] + p[2] * p[2]);
-        }
-
         [Fact]
         public void Thintriangleboard_stands_on_its_circumscribed_circle()
         {
             using (Shape s = new Shape("Thintriangleboard", "LengthIsGaisetsu=True"))
             {
                 Assert.Equal(2, s.field("gaisetsu_r"));
-                Assert.All(s.peaks, p => Assert.Equal(2, axis_distance(p), 4));
+                Assert.All(s.peaks, p => Assert.Equal(2, Shape.axis_distance(p), 4));
                 s.assert_lines_on_triangles();
             }
         }
@@ -48,7 +43,7 @@ namespace GraphicFigureTest.Tests
         {
             using (Shape s = new Shape("Thinpentagonboard"))
             {
-                Assert.All(s.peaks.Skip(1), p => Assert.Equal(s.field("gaisetsu_r"), axis_distance(p), 4));
+                Assert.All(s.peaks.Skip(1), p => Assert.Equal(s.field("gaisetsu_r"), Shape.axis_distance(p), 4));
                 Assert.Equal(2 / 1.1755705, s.field("gaisetsu_r"), 4);
                 for (int i = 1; i <= 5; i++)
                 {
@@ -98,7 +93,7 @@ namespace GraphicFigureTest.Tests
                 {
                     Assert.Equal(4, s.line_edges().Count);
                     Assert.Equal(gaisetsu ? 2.828 : 2, s.line_lengths().Single(), 3);
-                    Assert.All(s.peaks, p => Assert.Equal(s.field("gaisetsu_r"), axis_distance(p), 4));
+                    Assert.All(s.peaks, p => Assert.Equal(s.field("gaisetsu_r"), Shape.axis_distance(p), 4));
                     s.assert_lines_on_triangles();
                     Assert.Equal(4, s.triangles.Length / 3);
                     Assert.Equal(new[] { -1.0, -1.0, 1.0, 1.0 }, Enumerable.Range(0, 4).Select(t =>

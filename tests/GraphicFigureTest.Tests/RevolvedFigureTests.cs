@@ -8,11 +8,6 @@ namespace GraphicFigureTest.Tests
     /// </summary>
     public class RevolvedFigureTests
     {
-        static double axis_distance(float[] p)
-        {
-            return Math.Sqrt(p[0] * p[0] + p[2] * p[2]);
-        }
-
         [Fact]
         public void Funnel_is_a_cone_pointing_up_or_down()
         {
@@ -23,7 +18,7 @@ namespace GraphicFigureTest.Tests
                     foreach (float[] p in s.peaks)
                     {
                         double expected = upper ? 1 - p[1] / 2 : p[1] / 2;
-                        Assert.Equal(expected, axis_distance(p), 4);
+                        Assert.Equal(expected, Shape.axis_distance(p), 4);
                     }
                     s.assert_lines_on_triangles();
                 }
@@ -37,8 +32,8 @@ namespace GraphicFigureTest.Tests
             {
                 foreach (float[] p in s.peaks)
                 {
-                    Assert.True(Math.Abs(axis_distance(p) - (1 - p[1] / 2)) < Shape.tolerance
-                             || Math.Abs(axis_distance(p) - (1 - p[1])) < Shape.tolerance, string.Join(", ", p));
+                    Assert.True(Math.Abs(Shape.axis_distance(p) - (1 - p[1] / 2)) < Shape.tolerance
+                             || Math.Abs(Shape.axis_distance(p) - (1 - p[1])) < Shape.tolerance, string.Join(", ", p));
                 }
                 s.assert_lines_on_triangles();
             }
@@ -67,7 +62,7 @@ namespace GraphicFigureTest.Tests
                 foreach (float[] p in s.peaks)
                 {
                     Assert.Equal(0, p[1], 5);
-                    rim = Math.Max(rim, axis_distance(p));
+                    rim = Math.Max(rim, Shape.axis_distance(p));
                 }
                 Assert.Equal(2, rim, 4);
                 s.assert_lines_on_triangles();
@@ -98,7 +93,7 @@ namespace GraphicFigureTest.Tests
             {
                 foreach (float[] p in s.peaks)
                 {
-                    Assert.Equal(1, axis_distance(p), 4);
+                    Assert.Equal(1, Shape.axis_distance(p), 4);
                     Assert.True(Math.Abs(p[1]) < 1 + Shape.tolerance);
                 }
                 s.assert_lines_on_triangles();
@@ -115,8 +110,8 @@ namespace GraphicFigureTest.Tests
                     float floor = upper ? 2 : -2;
                     foreach (float[] p in s.peaks)
                     {
-                        bool on_wall = Math.Abs(axis_distance(p) - 2) < Shape.tolerance && Math.Abs(p[1]) < 2 + Shape.tolerance;
-                        bool on_floor = Math.Abs(p[1] - floor) < Shape.tolerance && axis_distance(p) < 2 + Shape.tolerance;
+                        bool on_wall = Math.Abs(Shape.axis_distance(p) - 2) < Shape.tolerance && Math.Abs(p[1]) < 2 + Shape.tolerance;
+                        bool on_floor = Math.Abs(p[1] - floor) < Shape.tolerance && Shape.axis_distance(p) < 2 + Shape.tolerance;
                         Assert.True(on_wall || on_floor, string.Join(", ", p));
                     }
                     s.assert_lines_on_triangles();
@@ -166,7 +161,7 @@ namespace GraphicFigureTest.Tests
             {
                 foreach (float[] p in s.peaks)
                 {
-                    Assert.Equal(0.25, Math.Sqrt(Math.Pow(axis_distance(p) - 1, 2) + p[1] * p[1]), 4);
+                    Assert.Equal(0.25, Math.Sqrt(Math.Pow(Shape.axis_distance(p) - 1, 2) + p[1] * p[1]), 4);
                 }
                 s.assert_closed();
                 s.assert_lines_on_triangles();
@@ -185,8 +180,8 @@ namespace GraphicFigureTest.Tests
                     Assert.Equal(8 * rings + 2, s.peaks.Length);
                     foreach (float[] p in s.peaks)
                     {
-                        Assert.True(Math.Abs(Math.Abs(p[1]) - 1) < Shape.tolerance ? axis_distance(p) < 1 + Shape.tolerance
-                                                                                 : Math.Abs(axis_distance(p) - 1) < Shape.tolerance);
+                        Assert.True(Math.Abs(Math.Abs(p[1]) - 1) < Shape.tolerance ? Shape.axis_distance(p) < 1 + Shape.tolerance
+                                                                                 : Math.Abs(Shape.axis_distance(p) - 1) < Shape.tolerance);
                     }
                     s.assert_closed();
                     s.assert_lines_on_triangles();

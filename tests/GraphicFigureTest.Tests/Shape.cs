@@ -136,6 +136,14 @@ namespace GraphicFigureTest.Tests
             return Math.Sqrt(sum);
         }
 
+        /// <summary>
+        /// The distance from the y axis.
+        /// </summary>
+        public static double axis_distance(float[] p)
+        {
+            return Math.Sqrt(p[0] * p[0] + p[2] * p[2]);
+        }
+
         public static double length(float[] a)
         {
             return distance(a, new float[a.Length]);

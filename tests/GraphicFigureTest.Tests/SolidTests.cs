@@ -29,7 +29,7 @@ namespace GraphicFigureTest.Tests
                     Assert.Single(s.line_lengths());
                     if (gaisetsu)
                     {
-                        Assert.Equal(2, s.peaks.Max(p => on_axis ? Math.Sqrt(p[0] * p[0] + p[2] * p[2]) : Shape.length(p)), 4);
+                        Assert.Equal(2, s.peaks.Max(p => on_axis ? Shape.axis_distance(p) : Shape.length(p)), 4);
                         Assert.Equal(2, s.field("gaisetsu_r"), 4);
                     }
                     else

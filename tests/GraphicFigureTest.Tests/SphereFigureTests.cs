@@ -83,7 +83,7 @@ namespace GraphicFigureTest.Tests
             {
                 foreach (float[] c in tube_sections(s, 6, 0.5))
                 {
-                    double from_ring = Math.Sqrt(Math.Pow(Math.Sqrt(c[0] * c[0] + c[2] * c[2]) - 10, 2) + c[1] * c[1]);
+                    double from_ring = Math.Sqrt(Math.Pow(Shape.axis_distance(c) - 10, 2) + c[1] * c[1]);
                     Assert.Equal(2, from_ring, 3);
                 }
                 s.assert_lines_on_triangles();
@@ -97,7 +97,7 @@ namespace GraphicFigureTest.Tests
             {
                 foreach (float[] c in tube_sections(s, 8, 0.5))
                 {
-                    Assert.Equal(5 * (1 - c[1] / 10), Math.Sqrt(c[0] * c[0] + c[2] * c[2]), 3);
+                    Assert.Equal(5 * (1 - c[1] / 10), Shape.axis_distance(c), 3);
                 }
                 s.assert_lines_on_triangles();
             }
@@ -167,7 +167,7 @@ namespace GraphicFigureTest.Tests
             {
                 foreach (float[] c in tube_sections(s, 6, 1))
                 {
-                    Assert.Equal(5, Math.Sqrt(c[0] * c[0] + c[2] * c[2]), 3);
+                    Assert.Equal(5, Shape.axis_distance(c), 3);
                 }
                 s.assert_lines_on_triangles();
             }
