@@ -33,6 +33,36 @@ namespace GraphicFigureTest.Tests
             return caption;
         }
 
+        static IEnumerable<Control> all_controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in all_controls(c))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        [Fact]
+        public void the_window_draws_the_chosen_figure_and_releases_it_when_closed()
+        {
+            int before = Module1.buffer_count;
+            using (MainForm window = new MainForm())
+            {
+                window.Show();
+                ListBox figures = all_controls(window).OfType<ListBox>().Single();
+                figures.SelectedIndex = Array.FindIndex(FigureCatalog.figures, f => f.name == "Funnel");
+                all_controls(window).OfType<Button>().Single(b => b.Text == "Generate").PerformClick();
+                Label status = all_controls(window).OfType<Label>().Single(l => l.Dock == DockStyle.Bottom);
+                Assert.Equal("Funnel  peaks 99 / lines 384 / triangles 1008 / coords 672", status.Text);
+                Assert.Equal(before + 6, Module1.buffer_count);
+                window.Close();
+            }
+            Assert.Equal(before, Module1.buffer_count);
+        }
+
         [Fact]
         public void typed_numbers_are_checked()
         {
