@@ -169,10 +169,12 @@ namespace GraphicFigureTest{
 		// of 4 gives naisetsu_r ≈ 0.816.
 		naisetsu_r = (float) ( (double) gaisetsu_height_tmp / 12d * 2.4494898319244385d);
 
-		// nakanka_side is gaisetsu_r * √3 / 2. With gaisetsu_r = 2 it is ≈ 1.732.
-		nakanka_side = (float)((double) gaisetsu_r * 1.7320507764816284 / 2d);
+		// nakanka_side is the radius of the ring the base corners stand on, gaisetsu_r * 2√2 / 3,
+		// which puts them at gaisetsu_r from the centre, naisetsu_r above the base. With
+		// gaisetsu_r = 2 it is ≈ 1.886.
+		nakanka_side = (float)((double) gaisetsu_r * 0.9428090453147888);
 		// teihen_split_height is nakanka_side * √3 / 2 and sets the x offset of B and C. With
-		// nakanka_side ≈ 1.732 it is 1.5.
+		// nakanka_side ≈ 1.886 it is ≈ 1.633.
 		teihen_split_height = (float)((double) nakanka_side * 0.8660253882408142);
 
 		if ( upper_bool == true ){  

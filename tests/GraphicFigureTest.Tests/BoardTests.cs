@@ -28,6 +28,7 @@ namespace GraphicFigureTest.Tests
                 using (Shape s = new Shape("Trianglefunnel", "upper=" + upper))
                 {
                     Assert.Equal(6, s.line_edges().Count);
+                    Assert.Equal(4, s.line_lengths().Single(), 3);
                     s.assert_lines_on_triangles();
                     Assert.Equal(6, s.triangles.Length / 3);
                     for (int i = 0; i < 18; i += 3)
