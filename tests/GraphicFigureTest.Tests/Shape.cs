@@ -24,6 +24,8 @@ namespace GraphicFigureTest.Tests
         public float[][] lines;
         public float[][] triangles;
         public float[][] coords;
+        // The mean of the peaks.
+        float[] centre = new float[3];
         // The peaks, then the triangle corners that are no peak (such as face centres).
         List<float[]> vertices;
 
@@ -67,6 +69,13 @@ namespace GraphicFigureTest.Tests
                 peak_index(p);
             }
             vertices = new List<float[]>(peaks);
+            foreach (float[] p in peaks)
+            {
+                for (int k = 0; k < 3; k++)
+                {
+                    centre[k] += p[k] / peaks.Length;
+                }
+            }
         }
 
         public void Dispose()
@@ -273,30 +282,16 @@ namespace GraphicFigureTest.Tests
             }
         }
 
-        float[] centre()
-        {
-            float[] c = new float[3];
-            foreach (float[] p in peaks)
-            {
-                for (int k = 0; k < 3; k++)
-                {
-                    c[k] += p[k] / peaks.Length;
-                }
-            }
-            return c;
-        }
-
         /// <summary>
         /// How far the triangle's normal points away from the centre of the peaks.
         /// </summary>
         public double outwards(float[] a, float[] b, float[] c)
         {
             double[] n = normal(a, b, c);
-            float[] m = centre();
             double sum = 0;
             for (int k = 0; k < 3; k++)
             {
-                sum += n[k] * ((a[k] + b[k] + c[k]) / 3.0 - m[k]);
+                sum += n[k] * ((a[k] + b[k] + c[k]) / 3.0 - centre[k]);
             }
             return sum;
         }
