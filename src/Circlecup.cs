@@ -69,21 +69,21 @@ namespace GraphicFigureTest
         unsafe void FreeNative()
         {
 
-            // Native buffers are passed to Module1.delete one at a time, once per call. Null
-            // pointers are passed as well.
-            Module1.delete(circlecup_peaks_xyz_parm);
-            Module1.delete(circlecup_peaks_index_parm);
-            Module1.delete(circlecup_peaks_color_parm);
-            Module1.delete(circlecup_lines_xyz_parm);
-            Module1.delete(circlecup_lines_index_parm);
+            // Native buffers are passed to Module1.delete one at a time, each then set to null.
+            // Null pointers are passed as well.
+            Module1.delete(circlecup_peaks_xyz_parm); circlecup_peaks_xyz_parm = null;
+            Module1.delete(circlecup_peaks_index_parm); circlecup_peaks_index_parm = null;
+            Module1.delete(circlecup_peaks_color_parm); circlecup_peaks_color_parm = null;
+            Module1.delete(circlecup_lines_xyz_parm); circlecup_lines_xyz_parm = null;
+            Module1.delete(circlecup_lines_index_parm); circlecup_lines_index_parm = null;
 
-            Module1.delete(circlecup_lines_color_parm);
-            Module1.delete(circlecup_triangles_xyz_parm);
-            Module1.delete(circlecup_triangles_index_parm);
+            Module1.delete(circlecup_lines_color_parm); circlecup_lines_color_parm = null;
+            Module1.delete(circlecup_triangles_xyz_parm); circlecup_triangles_xyz_parm = null;
+            Module1.delete(circlecup_triangles_index_parm); circlecup_triangles_index_parm = null;
 
-            Module1.delete(circlecup_polygons_color_parm);
-            Module1.delete(circlecup_coord_xy_parm);
-            Module1.delete(circlecup_plates_texture_base_color_parm);
+            Module1.delete(circlecup_polygons_color_parm); circlecup_polygons_color_parm = null;
+            Module1.delete(circlecup_coord_xy_parm); circlecup_coord_xy_parm = null;
+            Module1.delete(circlecup_plates_texture_base_color_parm); circlecup_plates_texture_base_color_parm = null;
 
         }
 
