@@ -69,19 +69,19 @@ namespace GraphicFigureTest
         unsafe void FreeNative()
         {
 
-            // Each native pointer of this class goes to Module1.delete once per call. A new _parm
-            // field must be listed here too, or its buffer is never released.
-            Module1.delete(cone_peaks_xyz_parm);
-            Module1.delete(cone_peaks_index_parm);
-            Module1.delete(cone_peaks_color_parm);
-            Module1.delete(cone_lines_xyz_parm);
-            Module1.delete(cone_lines_index_parm);
-            Module1.delete(cone_lines_color_parm);
-            Module1.delete(cone_triangles_xyz_parm);
-            Module1.delete(cone_triangles_index_parm);
-            Module1.delete(cone_polygons_color_parm);
-            Module1.delete(cone_texture_base_color_parm);
-            Module1.delete(cone_coord_xy_parm);
+            // Each native pointer of this class goes to Module1.delete once, then is set to null. A
+            // new _parm field must be listed here too, or its buffer is never released.
+            Module1.delete(cone_peaks_xyz_parm); cone_peaks_xyz_parm = null;
+            Module1.delete(cone_peaks_index_parm); cone_peaks_index_parm = null;
+            Module1.delete(cone_peaks_color_parm); cone_peaks_color_parm = null;
+            Module1.delete(cone_lines_xyz_parm); cone_lines_xyz_parm = null;
+            Module1.delete(cone_lines_index_parm); cone_lines_index_parm = null;
+            Module1.delete(cone_lines_color_parm); cone_lines_color_parm = null;
+            Module1.delete(cone_triangles_xyz_parm); cone_triangles_xyz_parm = null;
+            Module1.delete(cone_triangles_index_parm); cone_triangles_index_parm = null;
+            Module1.delete(cone_polygons_color_parm); cone_polygons_color_parm = null;
+            Module1.delete(cone_texture_base_color_parm); cone_texture_base_color_parm = null;
+            Module1.delete(cone_coord_xy_parm); cone_coord_xy_parm = null;
 
         }
 
