@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 //
 using System.Drawing.Imaging;
 
@@ -179,9 +180,8 @@ namespace GraphicFigureTest
                             }
                         }
                         else if( proc3[j] == '.' ) {
-                            // Only '.' is accepted as the decimal point here, while float.TryParse
-                            // follows the current culture, so an entry can pass this scan and
-                            // still fail below.
+                            // Only '.' is accepted as the decimal point here, matching the
+                            // invariant culture that float.TryParse uses below.
                             if( flg2 == true ) {
                                 MessageBox.Show( "文字形式", "入力チェック"
                                                , MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
@@ -211,7 +211,7 @@ namespace GraphicFigureTest
                         }
                     }
                     //
-                    b_Loop = float.TryParse( proc1, out Receiver );
+                    b_Loop = float.TryParse( proc1, NumberStyles.Float, CultureInfo.InvariantCulture, out Receiver );
                     // TryParse still rejects layouts the scan lets through, for example "1e" or
                     // "1-2".
                     if( b_Loop == false ) {
