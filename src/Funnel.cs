@@ -76,11 +76,14 @@ namespace GraphicFigureTest
         {
             FreeNative();
         }
+        private bool freed;
         //ですとらくた内部
         unsafe void FreeNative()
         {
+            if (freed) return;
+            freed = true;
 
-            // Releases each native buffer once per call. The texture colour and coordinate buffers
+            // Releases each native buffer only once. The texture colour and coordinate buffers
             // are freed after the triangle group.
             Module1.delete(funnel_peaks_xyz_parm);
             Module1.delete(funnel_peaks_index_parm);
