@@ -86,6 +86,9 @@ namespace GraphicFigureTest
         /// </summary>
         private unsafe void FreeNativeBuffers()
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(thintriangleboard_peaks_xyz_parm);
             Module1.delete(thintriangleboard_peaks_index_parm);
             Module1.delete(thintriangleboard_peaks_color_parm);
@@ -98,6 +101,8 @@ namespace GraphicFigureTest
             Module1.delete(thintriangleboard_plates_texture_base_color_parm);
             Module1.delete(thintriangleboard_coord_xy_parm);
         }
+
+        private bool native_buffers_freed;
 
         /// <summary>
         /// This attribute only affects catch blocks inside this method. It lets them see
@@ -181,6 +186,9 @@ namespace GraphicFigureTest
         /// </summary>
         private unsafe void FreeNativeBuffers()
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(thinpentagonboard_peaks_xyz_parm);
             Module1.delete(thinpentagonboard_peaks_index_parm);
             Module1.delete(thinpentagonboard_peaks_color_parm);
@@ -193,6 +201,8 @@ namespace GraphicFigureTest
             Module1.delete(thinpentagonboard_plates_texture_base_color_parm);
             Module1.delete(thinpentagonboard_coord_xy_parm);
         }
+
+        private bool native_buffers_freed;
 
         /// <summary>
         /// Affects only catch blocks in this method; lets them observe corrupted-state exceptions
@@ -264,6 +274,9 @@ namespace GraphicFigureTest
 		/// released.
 		/// </summary>
 		private unsafe void FreeNativeBuffers(){
+			if(native_buffers_freed)
+				return;
+			native_buffers_freed = true;
 			Module1.delete( pentagonpillar_peaks_xyz_parm);
 			Module1.delete( pentagonpillar_peaks_index_parm);
 			Module1.delete( pentagonpillar_peaks_color_parm);
@@ -276,6 +289,7 @@ namespace GraphicFigureTest
 			Module1.delete( pentagonpillar_plates_texture_base_color_parm);
 			Module1.delete( pentagonpillar_coord_xy_parm);
 		}
+		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
 			// Explicit and finalizer-style calls both end by freeing the native buffers.
@@ -337,6 +351,9 @@ namespace GraphicFigureTest
 		/// afterwards.
 		/// </summary>
 		private unsafe void FreeNativeBuffers(){
+			if(native_buffers_freed)
+				return;
+			native_buffers_freed = true;
 			Module1.delete( pentagonpyramid_peaks_xyz_parm);
 			Module1.delete( pentagonpyramid_peaks_index_parm);
 			Module1.delete( pentagonpyramid_peaks_color_parm);
@@ -349,6 +366,7 @@ namespace GraphicFigureTest
 			Module1.delete( pentagonpyramid_plates_texture_base_color_parm);
 			Module1.delete( pentagonpyramid_coord_xy_parm);
 		}
+		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
 			// Explicit and finalizer-style calls share FreeNativeBuffers.
@@ -406,10 +424,13 @@ namespace GraphicFigureTest
 			FreeNativeBuffers();
 		}
 		/// <summary>
-		/// Deletes each native buffer of the tube once per call. Later code on this object must not
+		/// Deletes each native buffer of the tube only once. Later code on this object must not
 		/// use the pointers.
 		/// </summary>
 		private unsafe void FreeNativeBuffers(){
+			if(native_buffers_freed)
+				return;
+			native_buffers_freed = true;
 			Module1.delete( spiraltube_peaks_xyz_parm);
 			Module1.delete( spiraltube_peaks_index_parm);
 			Module1.delete( spiraltube_peaks_color_parm);
@@ -422,6 +443,7 @@ namespace GraphicFigureTest
 			Module1.delete( spiraltube_plates_texture_base_color_parm);
 			Module1.delete( spiraltube_coord_xy_parm);
 		}
+		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
 			// Both paths release the same native memory.
@@ -484,6 +506,9 @@ namespace GraphicFigureTest
 		/// Releases all eleven native buffers of the ellipsoid.
 		/// </summary>
 		private unsafe void FreeNativeBuffers(){
+			if(native_buffers_freed)
+				return;
+			native_buffers_freed = true;
 			Module1.delete( ellipticalball_peaks_xyz_parm);
 			Module1.delete( ellipticalball_peaks_index_parm);
 			Module1.delete( ellipticalball_peaks_color_parm);
@@ -496,6 +521,7 @@ namespace GraphicFigureTest
 			Module1.delete( ellipticalball_plates_texture_base_color_parm);
 			Module1.delete( ellipticalball_coord_xy_parm);
 		}
+		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
 			// Explicit and finalizer-style calls both free the native buffers.
@@ -554,6 +580,9 @@ namespace GraphicFigureTest
 		/// One delete per pointer field; keep this list in step with the declarations.
 		/// </summary>
 		private unsafe void FreeNativeBuffers(){
+			if(native_buffers_freed)
+				return;
+			native_buffers_freed = true;
 			Module1.delete( halfellipticalball_peaks_xyz_parm);
 			Module1.delete( halfellipticalball_peaks_index_parm);
 			Module1.delete( halfellipticalball_peaks_color_parm);
@@ -566,6 +595,7 @@ namespace GraphicFigureTest
 			Module1.delete( halfellipticalball_plates_texture_base_color_parm);
 			Module1.delete( halfellipticalball_coord_xy_parm);
 		}
+		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
 			// Both branches release the same memory.
@@ -626,6 +656,9 @@ namespace GraphicFigureTest
 		/// Frees every native buffer of the ring.
 		/// </summary>
 		private unsafe void FreeNativeBuffers(){
+			if(native_buffers_freed)
+				return;
+			native_buffers_freed = true;
 			Module1.delete( spiraltubering_peaks_xyz_parm);
 			Module1.delete( spiraltubering_peaks_index_parm);
 			Module1.delete( spiraltubering_peaks_color_parm);
@@ -638,6 +671,7 @@ namespace GraphicFigureTest
 			Module1.delete( spiraltubering_plates_texture_base_color_parm);
 			Module1.delete( spiraltubering_coord_xy_parm);
 		}
+		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
 			// Explicit and finalizer-style calls share the release path.
@@ -699,6 +733,9 @@ namespace GraphicFigureTest
 		/// Releases all eleven native buffers of this figure.
 		/// </summary>
 		private unsafe void FreeNativeBuffers(){
+			if(native_buffers_freed)
+				return;
+			native_buffers_freed = true;
 			Module1.delete( spiralringed_tubes_peaks_xyz_parm);
 			Module1.delete( spiralringed_tubes_peaks_index_parm);
 			Module1.delete( spiralringed_tubes_peaks_color_parm);
@@ -711,6 +748,7 @@ namespace GraphicFigureTest
 			Module1.delete( spiralringed_tubes_plates_texture_base_color_parm);
 			Module1.delete( spiralringed_tubes_coord_xy_parm);
 		}
+		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
 			// Both paths end in FreeNativeBuffers.
@@ -774,6 +812,9 @@ namespace GraphicFigureTest
 		/// conecoiledtube_plates_color_parm, the counterpart of the polygon colours.
 		/// </summary>
 		private unsafe void FreeNativeBuffers(){
+			if(native_buffers_freed)
+				return;
+			native_buffers_freed = true;
 			Module1.delete( conecoiledtube_peaks_xyz_parm);
 			Module1.delete( conecoiledtube_peaks_index_parm);
 			Module1.delete( conecoiledtube_peaks_color_parm);
@@ -786,6 +827,7 @@ namespace GraphicFigureTest
 			Module1.delete( conecoiledtube_plates_texture_base_color_parm);
 			Module1.delete( conecoiledtube_coord_xy_parm);
 		}
+		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
 			// Explicit and finalizer-style calls both release the same memory.
