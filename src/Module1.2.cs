@@ -68,6 +68,8 @@ namespace GraphicFigureTest {
 		private void DisposeManaged( ) {
 		     Dispose_unmanaged();
 		}
+
+		private bool unmanaged_released;
 		
 
 
@@ -77,6 +79,8 @@ namespace GraphicFigureTest {
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( ) {
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls, one for each pointer field declared above. The count has to
 			 // stay equal to the number of _parm fields.
 			 Module1.delete(regular_dodecahedron_peaks_xyz_parm);
@@ -184,9 +188,13 @@ namespace GraphicFigureTest {
 		}
 		
 
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls, matching the eleven pointer fields. Adding a _parm field
 			 // means adding its call here.
 			 Module1.delete(regular_icosahedron_peaks_xyz_parm);
@@ -277,9 +285,13 @@ namespace GraphicFigureTest {
 		    Dispose_unmanaged();
 		}
 		
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // Here the texture base colour buffer is released before coord_xy, the reverse of the
 			 // two polyhedra. Both buffers are still in the list, which is what matters.
 			 Module1.delete(sphere_peaks_xyz_parm);
@@ -376,9 +388,13 @@ namespace GraphicFigureTest {
 			 Dispose_unmanaged();
 		}
 	
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls, one for each _parm field. The texture base colour buffer is
 			 // released before coord_xy, as in Sphere.
 			 Module1.delete(sphered_thincircleboards_peaks_xyz_parm);
@@ -473,9 +489,13 @@ namespace GraphicFigureTest {
 			 Dispose_unmanaged();
 		}
 		
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls, one per pointer field, in the same order as
 			 // sphered_Thincircleboards.
 			 Module1.delete(sphered_tubes_peaks_xyz_parm);
@@ -564,9 +584,13 @@ namespace GraphicFigureTest {
 		     Dispose_unmanaged();
 		}
 		
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls, matching the eleven _parm fields. The plate texture colour
 			 // buffer is released under its plate-prefixed name.
 			 Module1.delete(spiralringed_spheres_peaks_xyz_parm);
@@ -658,9 +682,13 @@ namespace GraphicFigureTest {
 		      Dispose_unmanaged();
 		}
 		
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls. The center array is not among them because it has no native
 			 // buffer.
 			 Module1.delete(sphered_spheres_peaks_xyz_parm);
@@ -755,9 +783,13 @@ namespace GraphicFigureTest {
 		        Dispose_unmanaged();
 		}
 		
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls, one per _parm field, in the same order as Sphere.
 			 Module1.delete(halfspherebowl_peaks_xyz_parm);
 			 Module1.delete(halfspherebowl_peaks_index_parm);
@@ -844,9 +876,13 @@ namespace GraphicFigureTest {
 		{
 		    Dispose_unmanaged();
 		}
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls, in the same order as Halfspherebowl.
 			 Module1.delete(parabolabowl_peaks_xyz_parm);
 			 Module1.delete(parabolabowl_peaks_index_parm);
@@ -939,9 +975,13 @@ namespace GraphicFigureTest {
 		    Dispose_unmanaged();
 		}
 		
+		private bool unmanaged_released;
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		private unsafe void Dispose_unmanaged( )
 		{
+			 if (unmanaged_released) return;
+			 unmanaged_released = true;
 			 // There are eleven calls, one per pointer field. The texture buffer is released under
 			 // its base_color name, even though the managed array uses the shorter name.
 			 Module1.delete(torus_peaks_xyz_parm);
