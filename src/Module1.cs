@@ -97,19 +97,30 @@ namespace GraphicFigureTest
         private unsafe void FreeNativeBuffers()
         {
             Module1.delete(cube_peaks_xyz_parm);
+            cube_peaks_xyz_parm = null;
             Module1.delete(cube_peaks_color_parm);
+            cube_peaks_color_parm = null;
             Module1.delete(cube_peaks_index_parm);
+            cube_peaks_index_parm = null;
 
             Module1.delete(cube_lines_xyz_parm);
+            cube_lines_xyz_parm = null;
             Module1.delete(cube_lines_index_parm);
+            cube_lines_index_parm = null;
             Module1.delete(cube_lines_color_parm);
+            cube_lines_color_parm = null;
 
             Module1.delete(cube_triangles_xyz_parm);
+            cube_triangles_xyz_parm = null;
             Module1.delete(cube_triangles_index_parm);
+            cube_triangles_index_parm = null;
             Module1.delete(cube_polygons_color_parm);
+            cube_polygons_color_parm = null;
 
             Module1.delete(cube_texture_base_color_parm);
+            cube_texture_base_color_parm = null;
             Module1.delete(cube_coord_xy_parm);
+            cube_coord_xy_parm = null;
         }
 
         /// <summary>
@@ -206,6 +217,8 @@ namespace GraphicFigureTest
             FreeNativeBuffers();
         }
 
+        private bool native_buffers_freed;
+
         /// <summary>
         /// Mirrors the cube's release. Every pointer field of the tetrahedron is passed once, and
         /// the arrays and counts are left as they are.
@@ -213,6 +226,9 @@ namespace GraphicFigureTest
         private unsafe void FreeNativeBuffers()
 
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(regular_tetrahedron_peaks_xyz_parm);
             Module1.delete(regular_tetrahedron_peaks_color_parm);
             Module1.delete(regular_tetrahedron_peaks_index_parm);
@@ -317,12 +333,17 @@ namespace GraphicFigureTest
             FreeNativeBuffers();
         }
 
+        private bool native_buffers_freed;
+
         /// <summary>
         /// The triangle color buffer is freed before the triangle vertex buffer here, while the
         /// other classes free vertices first. Each pointer is still passed only once.
         /// </summary>
         private unsafe void FreeNativeBuffers()
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(regular_octahedron_peaks_xyz_parm);
             Module1.delete(regular_octahedron_peaks_index_parm);
             Module1.delete(regular_octahedron_peaks_color_parm);
@@ -426,6 +447,8 @@ namespace GraphicFigureTest
             FreeNativeBuffers();
         }
 
+        private bool native_buffers_freed;
+
         /// <summary>
         /// Passes each of the eleven native pointers of this solid to Module1.delete once. The
         /// managed arrays are left to the garbage collector.
@@ -433,6 +456,9 @@ namespace GraphicFigureTest
         private unsafe void FreeNativeBuffers()
 
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(combined_tetrahedron_peaks_xyz_parm);
             Module1.delete(combined_tetrahedron_peaks_index_parm);
             Module1.delete(combined_tetrahedron_peaks_color_parm);
@@ -538,12 +564,17 @@ namespace GraphicFigureTest
             FreeNativeBuffers();
         }
 
+        private bool native_buffers_freed;
+
         /// <summary>
         /// Every pointer field is released once. The counts and jagged arrays are untouched.
         /// </summary>
         private unsafe void FreeNativeBuffers()
 
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(combined_cube_pyramid_peaks_xyz_parm);
             Module1.delete(combined_cube_pyramid_peaks_color_parm);
             Module1.delete(combined_cube_pyramid_peaks_index_parm);
@@ -644,12 +675,17 @@ namespace GraphicFigureTest
             FreeNativeBuffers();
         }
 
+        private bool native_buffers_freed;
+
         /// <summary>
         /// Releases the eleven native pointers of this solid, each once.
         /// </summary>
         private unsafe void FreeNativeBuffers()
 
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(combined_octahedron_tetrahedron_peaks_xyz_parm);
             Module1.delete(combined_octahedron_tetrahedron_peaks_index_parm);
             Module1.delete(combined_octahedron_tetrahedron_peaks_color_parm);
@@ -759,12 +795,17 @@ namespace GraphicFigureTest
             FreeNativeBuffers();
         }
 
+        private bool native_buffers_freed;
+
         /// <summary>
         /// Releases each native pointer of this solid once. i_parm and the arrays are not touched.
         /// </summary>
         private unsafe void FreeNativeBuffers()
 
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(combined_icosahedron_tetrahedron_peaks_xyz_parm);
             Module1.delete(combined_icosahedron_tetrahedron_peaks_index_parm);
             Module1.delete(combined_icosahedron_tetrahedron_peaks_color_parm);
@@ -873,11 +914,16 @@ namespace GraphicFigureTest
             FreeNativeBuffers();
         }
 
+        private bool native_buffers_freed;
+
         /// <summary>
         /// Each native pointer of the board is passed to Module1.delete once.
         /// </summary>
         private unsafe void FreeNativeBuffers()
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(thinsquareboard_peaks_xyz_parm);
             Module1.delete(thinsquareboard_peaks_index_parm);
             Module1.delete(thinsquareboard_peaks_color_parm);
@@ -979,11 +1025,16 @@ namespace GraphicFigureTest
             FreeNativeBuffers();
         }
 
+        private bool native_buffers_freed;
+
         /// <summary>
         /// Releases each of the pyramid's eleven native pointers once.
         /// </summary>
         private unsafe void FreeNativeBuffers()
         {
+            if (native_buffers_freed)
+                return;
+            native_buffers_freed = true;
             Module1.delete(regular_pyramid_peaks_xyz_parm);
             Module1.delete(regular_pyramid_peaks_index_parm);
             Module1.delete(regular_pyramid_peaks_color_parm);
