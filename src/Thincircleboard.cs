@@ -74,21 +74,32 @@ namespace GraphicFigureTest
         unsafe void FreeNative()
         {
 
-            // Each native pointer is passed to Module1.delete once per call. A pointer that was
-            // never set arrives as null.
+            // Each native pointer is passed to Module1.delete once, then set to null. A pointer
+            // that was never set arrives as null.
             Module1.delete(thincircleboard_peaks_xyz_parm);
+            thincircleboard_peaks_xyz_parm = null;
             Module1.delete(thincircleboard_peaks_index_parm);
+            thincircleboard_peaks_index_parm = null;
             Module1.delete(thincircleboard_peaks_color_parm);
+            thincircleboard_peaks_color_parm = null;
             Module1.delete(thincircleboard_lines_xyz_parm);
+            thincircleboard_lines_xyz_parm = null;
             Module1.delete(thincircleboard_lines_index_parm);
+            thincircleboard_lines_index_parm = null;
 
             Module1.delete(thincircleboard_lines_color_parm);
+            thincircleboard_lines_color_parm = null;
             Module1.delete(thincircleboard_triangles_xyz_parm);
+            thincircleboard_triangles_xyz_parm = null;
             Module1.delete(thincircleboard_triangles_index_parm);
+            thincircleboard_triangles_index_parm = null;
 
             Module1.delete(thincircleboard_plates_color_parm);
+            thincircleboard_plates_color_parm = null;
             Module1.delete(thincircleboard_plates_texture_base_color_parm);
+            thincircleboard_plates_texture_base_color_parm = null;
             Module1.delete(thincircleboard_coord_xy_parm);
+            thincircleboard_coord_xy_parm = null;
 
         }
 
