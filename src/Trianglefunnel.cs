@@ -78,6 +78,7 @@ namespace GraphicFigureTest
 
 
         public int i_parm = new int();
+        private bool disposed;
         //以下、デストラクタを定義
         void Destruct()
         {
@@ -88,7 +89,7 @@ namespace GraphicFigureTest
         {
 
             // The peak colour buffer is freed before the peak index here. Each pointer still goes
-            // to Module1.delete once per call.
+            // to Module1.delete only once.
             Module1.delete(trianglefunnel_peaks_xyz_parm);
             Module1.delete(trianglefunnel_peaks_color_parm);
             Module1.delete(trianglefunnel_peaks_index_parm);
@@ -111,6 +112,8 @@ namespace GraphicFigureTest
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            if (disposed) return;
+            disposed = true;
             // Either value of disposing reaches FreeNative, so native memory is released on both
             // paths.
             if (disposing)
