@@ -59,6 +59,7 @@ namespace GraphicFigureTest
         public int both_cone_texture_base_color_count = new int();
 
         public int i_parm = new int();
+        private bool native_freed = false;
         //以下、デストラクタを定義
         void Destruct()
         {
@@ -67,8 +68,10 @@ namespace GraphicFigureTest
         //ですとらくた内部
         unsafe void FreeNative()
         {
+            if (native_freed) return;
+            native_freed = true;
 
-            // Each pointer is passed to Module1.delete once per call. Fields that were never
+            // Each pointer is passed to Module1.delete only once. Fields that were never
             // assigned are still null here.
             Module1.delete(both_cone_peaks_xyz_parm);
             Module1.delete(both_cone_peaks_index_parm);
