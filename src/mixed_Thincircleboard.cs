@@ -72,21 +72,21 @@ namespace GraphicFigureTest
         unsafe void FreeNative()
         {
 
-            // Native buffers go to Module1.delete one by one, once per call. Unassigned pointers
-            // are still null at this point.
-            Module1.delete(mixed_thincircleboard_peaks_xyz_parm);
-            Module1.delete(mixed_thincircleboard_peaks_index_parm);
-            Module1.delete(mixed_thincircleboard_peaks_color_parm);
-            Module1.delete(mixed_thincircleboard_lines_xyz_parm);
-            Module1.delete(mixed_thincircleboard_lines_index_parm);
+            // Native buffers go to Module1.delete one by one, each then set to null. Unassigned
+            // pointers are still null at this point.
+            Module1.delete(mixed_thincircleboard_peaks_xyz_parm); mixed_thincircleboard_peaks_xyz_parm = null;
+            Module1.delete(mixed_thincircleboard_peaks_index_parm); mixed_thincircleboard_peaks_index_parm = null;
+            Module1.delete(mixed_thincircleboard_peaks_color_parm); mixed_thincircleboard_peaks_color_parm = null;
+            Module1.delete(mixed_thincircleboard_lines_xyz_parm); mixed_thincircleboard_lines_xyz_parm = null;
+            Module1.delete(mixed_thincircleboard_lines_index_parm); mixed_thincircleboard_lines_index_parm = null;
 
-            Module1.delete(mixed_thincircleboard_lines_color_parm);
-            Module1.delete(mixed_thincircleboard_triangles_xyz_parm);
-            Module1.delete(mixed_thincircleboard_triangles_index_parm);
+            Module1.delete(mixed_thincircleboard_lines_color_parm); mixed_thincircleboard_lines_color_parm = null;
+            Module1.delete(mixed_thincircleboard_triangles_xyz_parm); mixed_thincircleboard_triangles_xyz_parm = null;
+            Module1.delete(mixed_thincircleboard_triangles_index_parm); mixed_thincircleboard_triangles_index_parm = null;
 
-            Module1.delete(mixed_thincircleboard_plates_color_parm);
-            Module1.delete(mixed_thincircleboard_plates_texture_base_color_parm);
-            Module1.delete(mixed_thincircleboard_coord_xy_parm);
+            Module1.delete(mixed_thincircleboard_plates_color_parm); mixed_thincircleboard_plates_color_parm = null;
+            Module1.delete(mixed_thincircleboard_plates_texture_base_color_parm); mixed_thincircleboard_plates_texture_base_color_parm = null;
+            Module1.delete(mixed_thincircleboard_coord_xy_parm); mixed_thincircleboard_coord_xy_parm = null;
 
         }
 
