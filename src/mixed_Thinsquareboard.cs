@@ -71,21 +71,32 @@ namespace GraphicFigureTest
         unsafe void FreeNative()
         {
 
-            // Hands each native pointer to Module1.delete once per call. Any field never assigned
-            // is passed as null.
+            // Hands each native pointer to Module1.delete once, then sets it to null. Any field
+            // never assigned is passed as null.
             Module1.delete(mixed_thinsquareboard_peaks_xyz_parm);
+            mixed_thinsquareboard_peaks_xyz_parm = null;
             Module1.delete(mixed_thinsquareboard_peaks_index_parm);
+            mixed_thinsquareboard_peaks_index_parm = null;
             Module1.delete(mixed_thinsquareboard_peaks_color_parm);
+            mixed_thinsquareboard_peaks_color_parm = null;
             Module1.delete(mixed_thinsquareboard_lines_xyz_parm);
+            mixed_thinsquareboard_lines_xyz_parm = null;
             Module1.delete(mixed_thinsquareboard_lines_index_parm);
+            mixed_thinsquareboard_lines_index_parm = null;
 
             Module1.delete(mixed_thinsquareboard_lines_color_parm);
+            mixed_thinsquareboard_lines_color_parm = null;
             Module1.delete(mixed_thinsquareboard_triangles_xyz_parm);
+            mixed_thinsquareboard_triangles_xyz_parm = null;
             Module1.delete(mixed_thinsquareboard_triangles_index_parm);
+            mixed_thinsquareboard_triangles_index_parm = null;
 
             Module1.delete(mixed_thinsquareboard_plates_color_parm);
+            mixed_thinsquareboard_plates_color_parm = null;
             Module1.delete(mixed_thinsquareboard_plates_texture_base_color_parm);
+            mixed_thinsquareboard_plates_texture_base_color_parm = null;
             Module1.delete(mixed_thinsquareboard_coord_xy_parm);
+            mixed_thinsquareboard_coord_xy_parm = null;
 
         }
 
