@@ -61,9 +61,12 @@ namespace GraphicFigureTest
         {
             FreeNative();
         }
+        private bool freed;
         //ですとらくた内部
         unsafe void FreeNative()
         {
+            if (freed) return;
+            freed = true;
 
             // Native buffers are handed to Module1.delete one at a time. A buffer is released here
             // only if its pointer appears in this list.
