@@ -65,11 +65,14 @@ namespace GraphicFigureTest
         {
             FreeNative();
         }
+        private bool freed;
         //ですとらくた内部
         unsafe void FreeNative()
         {
+            if (freed) return;
+            freed = true;
 
-            // Each pointer listed here goes to Module1.delete once per call. A pointer that was
+            // Each pointer listed here goes to Module1.delete only once. A pointer that was
             // never set is still null.
             Module1.delete(straighttube_peaks_xyz_parm);
             Module1.delete(straighttube_peaks_index_parm);
