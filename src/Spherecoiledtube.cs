@@ -84,12 +84,16 @@ namespace GraphicFigureTest
 			ccc ();
 		}
 
+		private bool freed;
+
 		/// <summary>
 		/// Frees every native buffer this object owns. Any new *_parm pointer field must be added
 		/// here, or its memory is never released.
 		/// </summary>
 		unsafe private void ccc ()
 		{
+			if (freed) return;
+			freed = true;
 			Module1.delete (spherecoiledtube_peaks_xyz_parm);
 			Module1.delete (spherecoiledtube_peaks_index_parm);
 			Module1.delete (spherecoiledtube_peaks_color_parm);
