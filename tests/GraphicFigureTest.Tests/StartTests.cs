@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using FigureGui;
@@ -75,6 +76,17 @@ namespace GraphicFigureTest.Tests
             Assert.Null(close_message_box(() => ok = FigureUtilCommon.ParseCheckFloat("1.5e-1", ref size)));
             Assert.True(ok);
             Assert.Equal(0.15f, size);
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Assert.True(FigureUtilCommon.ParseCheckFloat("1.5", ref size));
+                Assert.Equal(1.5f, size);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             Assert.Equal("入力チェック", close_message_box(() => ok = FigureUtilCommon.ParseCheckInt32("  ", ref count)));
             Assert.False(ok);
@@ -143,6 +155,8 @@ namespace GraphicFigureTest.Tests
             Assert.Equal(f.pillar_lines_color[1][0], f.pillar_lines_color_parm[4]);
 
             pillar.Dispose();
+            Assert.Equal(before, Module1.buffer_count);
+            f.Dispose();
             Assert.Equal(before, Module1.buffer_count);
         }
     }
