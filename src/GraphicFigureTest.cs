@@ -110,12 +110,12 @@ namespace GraphicFigureTest
         /// runtime otherwise keeps from managed handlers.
         /// </summary>
         [HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // A_0 is true for an explicit Dispose and false for a finalizer-style call. Both
-            // branches end in FreeNativeBuffers, so the native memory is released either way. U1
-            // marshals the flag as a single byte for native callers.
-            if (A_0)
+            // disposing is true for an explicit Dispose and false for a finalizer-style call.
+            // Both branches end in FreeNativeBuffers, so the native memory is released either way.
+            // U1 marshals the flag as a single byte for native callers.
+            if (disposing)
                 Destruct();
             else
                 FreeNativeBuffers();
@@ -209,11 +209,11 @@ namespace GraphicFigureTest
         /// from native code.
         /// </summary>
         [HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both branches reach FreeNativeBuffers, so explicit and finalizer-style calls release
             // the same memory.
-            if (A_0)
+            if (disposing)
                 Destruct();
             else
                 FreeNativeBuffers();
@@ -291,9 +291,9 @@ namespace GraphicFigureTest
 		}
 		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool disposing){
 			// Explicit and finalizer-style calls both end by freeing the native buffers.
-			if(A_0)
+			if(disposing)
 				Destruct();
 			else
 				FreeNativeBuffers();
@@ -368,9 +368,9 @@ namespace GraphicFigureTest
 		}
 		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool disposing){
 			// Explicit and finalizer-style calls share FreeNativeBuffers.
-			if(A_0)
+			if(disposing)
 				Destruct();
 			else
 				FreeNativeBuffers();
@@ -445,9 +445,9 @@ namespace GraphicFigureTest
 		}
 		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool disposing){
 			// Both paths release the same native memory.
-			if(A_0)
+			if(disposing)
 				Destruct();
 			else
 				FreeNativeBuffers();
@@ -523,9 +523,9 @@ namespace GraphicFigureTest
 		}
 		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool disposing){
 			// Explicit and finalizer-style calls both free the native buffers.
-			if(A_0)
+			if(disposing)
 				Destruct();
 			else
 				FreeNativeBuffers();
@@ -597,9 +597,9 @@ namespace GraphicFigureTest
 		}
 		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool disposing){
 			// Both branches release the same memory.
-			if(A_0)
+			if(disposing)
 				Destruct();
 			else
 				FreeNativeBuffers();
@@ -673,9 +673,9 @@ namespace GraphicFigureTest
 		}
 		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool disposing){
 			// Explicit and finalizer-style calls share the release path.
-			if(A_0)
+			if(disposing)
 				Destruct();
 			else
 				FreeNativeBuffers();
@@ -750,9 +750,9 @@ namespace GraphicFigureTest
 		}
 		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool disposing){
 			// Both paths end in FreeNativeBuffers.
-			if(A_0)
+			if(disposing)
 				Destruct();
 			else
 				FreeNativeBuffers();
@@ -829,9 +829,9 @@ namespace GraphicFigureTest
 		}
 		private bool native_buffers_freed;
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool A_0){
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)]bool disposing){
 			// Explicit and finalizer-style calls both release the same memory.
-			if(A_0)
+			if(disposing)
 				Destruct();
 			else
 				FreeNativeBuffers();
