@@ -76,12 +76,12 @@ namespace GraphicFigureTest
 		/// </summary>
 		~Spherecoiledtube ()
 		{
-			ccb ();
+			Destruct ();
 		}
 
-		private void ccb ()
+		private void Destruct ()
 		{
-			ccc ();
+			FreeNativeBuffers ();
 		}
 
 		private bool freed;
@@ -90,7 +90,7 @@ namespace GraphicFigureTest
 		/// Frees every native buffer this object owns. Any new *_parm pointer field must be added
 		/// here, or its memory is never released.
 		/// </summary>
-		unsafe private void ccc ()
+		unsafe private void FreeNativeBuffers ()
 		{
 			if (freed) return;
 			freed = true;
@@ -109,21 +109,21 @@ namespace GraphicFigureTest
 
 
 		/// <summary>
-		/// Both branches end in ccc, so explicit disposal and finalization release exactly the same
-		/// buffers.
+		/// Both branches end in FreeNativeBuffers, so explicit disposal and finalization release
+		/// exactly the same buffers.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// 仮に A_0 が True の場合 、
-			if (A_0) {
+			// 仮に disposing が True の場合 、
+			if (disposing) {
 				// 独自作成のアンマネージド リソースの解放。
 
-				ccb ();
+				Destruct ();
 
 			} else {
 
-				ccc ();
+				FreeNativeBuffers ();
 
 			}
 		}
@@ -133,8 +133,8 @@ namespace GraphicFigureTest
 		public void Dispose ()
 		{
 			Dispose (true);
-			// Dispose(true) has already freed every buffer through ccc, so the finalizer must not
-			// run and free the same pointers a second time.
+			// Dispose(true) has already freed every buffer through FreeNativeBuffers, so the finalizer
+			// must not run and free the same pointers a second time.
 			System.GC.SuppressFinalize (this);
 		}
 
