@@ -15,181 +15,166 @@ namespace GraphicFigureTest
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool sphered_thincircleboards_coord_xy_generate(float r_leng, int ido_mawari_count, int keido_mawari_count, int circle_count, ref float[][][][][][][] sphered_thincircleboards_coord_xy, ref int sphered_thincircleboards_coord_xy_count)
         {
-            int num;
-            bool flag;
-            float[][][] singleArray;
-            int num2;
-            int i;
-            int i2;
-            int i4;
-            int num7;
-            int num8;
-            int num9;
-            int num10;
-            int num11;
-            float num12;
-            float num13;
-            float[] singleArray2;
-            float[] singleArray3;
-            float[] singleArray4;
-            bool flag2;
-            float[] singleArray5 = null;
-            singleArray = null;
-            singleArray4 = null;
-            singleArray3 = null;
-            singleArray2 = null;
+            int kind_index;
+            float[][][] disc_triangles;
+            int ido_index;
+            int keido_index;
+            int circle_index;
+            float angle_step;
+            float texture_scale;
+            float[] next_rim_point;
+            float[] rim_point;
+            float[] centre;
             // This scale turns r_leng into a texture radius of 0.5. r_leng must not be zero, or
             // the coordinates become NaN.
-            num13 = (float) (0.5 / r_leng);
-            singleArray2 = new float[] { 0.5f, 0.5f };
-            singleArray5 = singleArray2;
+            texture_scale = (float) (0.5 / r_leng);
             sphered_thincircleboards_coord_xy_count = 0;
             // One full turn (2π) is split evenly among the segments. The last segment's second rim
             // point, at angle circle_count·step, returns to the first rim point, so the disc is
             // closed.
-            num12 = 6.2831855f / ((float) circle_count);
-            singleArray = new float[circle_count][][];
-            num10 = 0;
-            while (num10 < circle_count)
+            angle_step = 6.2831855f / circle_count;
+            disc_triangles = new float[circle_count][][];
+            circle_index = 0;
+            while (circle_index < circle_count)
             {
-                singleArray[num10] = new float[3][];
-                singleArray4 = new float[] { 0.5f, 0.5f };
-                singleArray[num10][0] = singleArray4;
-                // Each segment is a fan triangle: the disc centre, then the rim point at angle i
-                // and the rim point at angle i+1. The rim points come from sine for u and cosine
-                // for v. Because num13 is 0.5/r_leng, r_leng cancels out, so the rim always has
-                // radius 0.5 around (0.5, 0.5) in texture space. For example, with circle_count =
-                // 4 the step is π/2, and segment 0 is (0.5,0.5), (0.5,1.0), (1.0,0.5).
-                singleArray3 = new float[] { (float) (0.5 + r_leng * (double) (float) Math.Sin((double) num12 * num10) * num13), (float) (0.5 + r_leng * (double) (float) Math.Cos((double) num12 * num10) * num13) };
-                singleArray[num10][1] = singleArray3;
-                singleArray2 = new float[] { (float) (0.5 + r_leng * (double) (float) Math.Sin((double) num12 * (num10 + 1)) * num13), (float) (0.5 + r_leng * (double) (float) Math.Cos((double) num12 * (num10 + 1)) * num13) };
-                singleArray[num10][2] = singleArray2;
-                num10++;
+                disc_triangles[circle_index] = new float[3][];
+                centre = new float[] { 0.5f, 0.5f };
+                disc_triangles[circle_index][0] = centre;
+                // Each segment is a fan triangle: the disc centre, then the rim point at angle
+                // circle_index and the rim point at angle circle_index+1. The rim points come from
+                // sine for u and cosine for v. Because texture_scale is 0.5/r_leng, r_leng cancels
+                // out, so the rim always has radius 0.5 around (0.5, 0.5) in texture space. For
+                // example, with circle_count = 4 the step is π/2, and segment 0 is (0.5,0.5),
+                // (0.5,1.0), (1.0,0.5).
+                rim_point = new float[] { (float) (0.5 + r_leng * (double) (float) Math.Sin((double) angle_step * circle_index) * texture_scale), (float) (0.5 + r_leng * (double) (float) Math.Cos((double) angle_step * circle_index) * texture_scale) };
+                disc_triangles[circle_index][1] = rim_point;
+                next_rim_point = new float[] { (float) (0.5 + r_leng * (double) (float) Math.Sin((double) angle_step * (circle_index + 1)) * texture_scale), (float) (0.5 + r_leng * (double) (float) Math.Cos((double) angle_step * (circle_index + 1)) * texture_scale) };
+                disc_triangles[circle_index][2] = next_rim_point;
+                circle_index++;
             }
             sphered_thincircleboards_coord_xy = new float[6][][][][][][];
-            num = 0;
-            sphered_thincircleboards_coord_xy[num] = new float[1][][][][][];
-            sphered_thincircleboards_coord_xy[num][0] = new float[1][][][][];
-            sphered_thincircleboards_coord_xy[num][0][0] = new float[circle_count][][][];
-            num7 = 0;
-            while (num7 < circle_count)
+            kind_index = 0;
+            sphered_thincircleboards_coord_xy[kind_index] = new float[1][][][][][];
+            sphered_thincircleboards_coord_xy[kind_index][0] = new float[1][][][][];
+            sphered_thincircleboards_coord_xy[kind_index][0][0] = new float[circle_count][][][];
+            circle_index = 0;
+            while (circle_index < circle_count)
             {
-                sphered_thincircleboards_coord_xy[num][0][0][num7] = new float[1][][];
-                sphered_thincircleboards_coord_xy[num][0][0][num7][0] = new float[3][];
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][num7][0][0], singleArray[num7][0]);
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][num7][0][1], singleArray[num7][1]);
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][num7][0][2], singleArray[num7][2]);
+                sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index] = new float[1][][];
+                sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0] = new float[3][];
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][0], disc_triangles[circle_index][0]);
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][1], disc_triangles[circle_index][1]);
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][2], disc_triangles[circle_index][2]);
                 // Each triangle adds 6 floats, which is 3 vertices with 2 coordinates each. The
                 // total therefore counts floats, not vertices.
                 sphered_thincircleboards_coord_xy_count = sphered_thincircleboards_coord_xy_count + 6;
-                num7++;
+                circle_index++;
             }
-            num = 1;
+            kind_index = 1;
             // There is one board row for each latitude step except the last, so ido_mawari_count −
             // 1 rows. A value of 1 gives an empty group, and a value below 1 makes the array size
             // negative and throws.
-            sphered_thincircleboards_coord_xy[num] = new float[ido_mawari_count - 1][][][][][];
-            num2 = 0;
-            while (num2 <= (ido_mawari_count - 2))
+            sphered_thincircleboards_coord_xy[kind_index] = new float[ido_mawari_count - 1][][][][][];
+            ido_index = 0;
+            while (ido_index <= (ido_mawari_count - 2))
             {
-                sphered_thincircleboards_coord_xy[num][num2] = new float[keido_mawari_count][][][][];
-                num9 = 0;
-                while (num9 < keido_mawari_count)
+                sphered_thincircleboards_coord_xy[kind_index][ido_index] = new float[keido_mawari_count][][][][];
+                keido_index = 0;
+                while (keido_index < keido_mawari_count)
                 {
-                    sphered_thincircleboards_coord_xy[num][num2][num9] = new float[circle_count][][][];
-                    num8 = 0;
-                    while (num8 < circle_count)
+                    sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index] = new float[circle_count][][][];
+                    circle_index = 0;
+                    while (circle_index < circle_count)
                     {
-                        sphered_thincircleboards_coord_xy[num][num2][num9][num8] = new float[1][][];
-                        sphered_thincircleboards_coord_xy[num][num2][num9][num8][0] = new float[3][];
-                        flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][num2][num9][num8][0][0], singleArray[num8][0]);
+                        sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index] = new float[1][][];
+                        sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index][0] = new float[3][];
+                        FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index][0][0], disc_triangles[circle_index][0]);
                         // The middle-row boards take the rim points in the order [2] then [1].
                         // This gives them the opposite winding from the top and bottom boards.
                         // Groups 3–5 depend on this order when they swap it back.
-                        flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][num2][num9][num8][0][1], singleArray[num8][2]);
-                        flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][num2][num9][num8][0][2], singleArray[num8][1]);
+                        FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index][0][1], disc_triangles[circle_index][2]);
+                        FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index][0][2], disc_triangles[circle_index][1]);
                         sphered_thincircleboards_coord_xy_count = sphered_thincircleboards_coord_xy_count + 6;
-                        num8++;
+                        circle_index++;
                     }
-                    num9++;
+                    keido_index++;
                 }
-                num2++;
+                ido_index++;
             }
-            num = 2;
-            sphered_thincircleboards_coord_xy[num] = new float[1][][][][][];
-            sphered_thincircleboards_coord_xy[num][0] = new float[1][][][][];
-            sphered_thincircleboards_coord_xy[num][0][0] = new float[circle_count][][][];
-            i = 0;
-            while (i < circle_count)
+            kind_index = 2;
+            sphered_thincircleboards_coord_xy[kind_index] = new float[1][][][][][];
+            sphered_thincircleboards_coord_xy[kind_index][0] = new float[1][][][][];
+            sphered_thincircleboards_coord_xy[kind_index][0][0] = new float[circle_count][][][];
+            circle_index = 0;
+            while (circle_index < circle_count)
             {
-                sphered_thincircleboards_coord_xy[num][0][0][i] = new float[1][][];
-                sphered_thincircleboards_coord_xy[num][0][0][i][0] = new float[3][];
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i][0][0], singleArray[i][0]);
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i][0][1], singleArray[i][1]);
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i][0][2], singleArray[i][2]);
+                sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index] = new float[1][][];
+                sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0] = new float[3][];
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][0], disc_triangles[circle_index][0]);
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][1], disc_triangles[circle_index][1]);
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][2], disc_triangles[circle_index][2]);
                 sphered_thincircleboards_coord_xy_count = sphered_thincircleboards_coord_xy_count + 6;
-                i++;
+                circle_index++;
             }
-            num = 3;
-            sphered_thincircleboards_coord_xy[num] = new float[1][][][][][];
-            sphered_thincircleboards_coord_xy[num][0] = new float[1][][][][];
-            sphered_thincircleboards_coord_xy[num][0][0] = new float[circle_count][][][];
-            i2 = 0;
-            while (i2 < circle_count)
+            kind_index = 3;
+            sphered_thincircleboards_coord_xy[kind_index] = new float[1][][][][][];
+            sphered_thincircleboards_coord_xy[kind_index][0] = new float[1][][][][];
+            sphered_thincircleboards_coord_xy[kind_index][0][0] = new float[circle_count][][][];
+            circle_index = 0;
+            while (circle_index < circle_count)
             {
-                sphered_thincircleboards_coord_xy[num][0][0][i2] = new float[1][][];
-                sphered_thincircleboards_coord_xy[num][0][0][i2][0] = new float[3][];
+                sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index] = new float[1][][];
+                sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0] = new float[3][];
                 // Group 3 is built from group 0 with the first and third vertices swapped, which
                 // reverses the triangle winding. Because of this, groups 0–2 must be filled before
-                // groups 3–5. Group num−3 is always the matching front group.
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i2][0][0], sphered_thincircleboards_coord_xy[num - 3][0][0][i2][0][2]);
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i2][0][1], sphered_thincircleboards_coord_xy[num - 3][0][0][i2][0][1]);
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i2][0][2], sphered_thincircleboards_coord_xy[num - 3][0][0][i2][0][0]);
+                // groups 3–5. Group kind_index−3 is always the matching front group.
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][0], sphered_thincircleboards_coord_xy[kind_index - 3][0][0][circle_index][0][2]);
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][1], sphered_thincircleboards_coord_xy[kind_index - 3][0][0][circle_index][0][1]);
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][2], sphered_thincircleboards_coord_xy[kind_index - 3][0][0][circle_index][0][0]);
                 sphered_thincircleboards_coord_xy_count = sphered_thincircleboards_coord_xy_count + 6;
-                i2++;
+                circle_index++;
             }
-            num = 4;
-            sphered_thincircleboards_coord_xy[num] = new float[ido_mawari_count - 1][][][][][];
-            num2 = 0;
-            while (num2 <= (ido_mawari_count - 2))
+            kind_index = 4;
+            sphered_thincircleboards_coord_xy[kind_index] = new float[ido_mawari_count - 1][][][][][];
+            ido_index = 0;
+            while (ido_index <= (ido_mawari_count - 2))
             {
-                sphered_thincircleboards_coord_xy[num][num2] = new float[keido_mawari_count][][][][];
-                num11 = 0;
-                while (num11 < keido_mawari_count)
+                sphered_thincircleboards_coord_xy[kind_index][ido_index] = new float[keido_mawari_count][][][][];
+                keido_index = 0;
+                while (keido_index < keido_mawari_count)
                 {
-                    sphered_thincircleboards_coord_xy[num][num2][num11] = new float[circle_count][][][];
-                    num10 = 0;
-                    while (num10 < circle_count)
+                    sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index] = new float[circle_count][][][];
+                    circle_index = 0;
+                    while (circle_index < circle_count)
                     {
-                        sphered_thincircleboards_coord_xy[num][num2][num11][num10] = new float[1][][];
-                        sphered_thincircleboards_coord_xy[num][num2][num11][num10][0] = new float[3][];
-                        flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][num2][num11][num10][0][0], sphered_thincircleboards_coord_xy[num - 3][num2][num11][num10][0][2]);
-                        flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][num2][num11][num10][0][1], sphered_thincircleboards_coord_xy[num - 3][num2][num11][num10][0][1]);
-                        flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][num2][num11][num10][0][2], sphered_thincircleboards_coord_xy[num - 3][num2][num11][num10][0][0]);
+                        sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index] = new float[1][][];
+                        sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index][0] = new float[3][];
+                        FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index][0][0], sphered_thincircleboards_coord_xy[kind_index - 3][ido_index][keido_index][circle_index][0][2]);
+                        FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index][0][1], sphered_thincircleboards_coord_xy[kind_index - 3][ido_index][keido_index][circle_index][0][1]);
+                        FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][ido_index][keido_index][circle_index][0][2], sphered_thincircleboards_coord_xy[kind_index - 3][ido_index][keido_index][circle_index][0][0]);
                         sphered_thincircleboards_coord_xy_count = sphered_thincircleboards_coord_xy_count + 6;
-                        num10++;
+                        circle_index++;
                     }
-                    num11++;
+                    keido_index++;
                 }
-                num2++;
+                ido_index++;
             }
-            num = 5;
-            sphered_thincircleboards_coord_xy[num] = new float[1][][][][][];
-            sphered_thincircleboards_coord_xy[num][0] = new float[1][][][][];
-            sphered_thincircleboards_coord_xy[num][0][0] = new float[circle_count][][][];
-            i4 = 0;
-            while (i4 < circle_count)
+            kind_index = 5;
+            sphered_thincircleboards_coord_xy[kind_index] = new float[1][][][][][];
+            sphered_thincircleboards_coord_xy[kind_index][0] = new float[1][][][][];
+            sphered_thincircleboards_coord_xy[kind_index][0][0] = new float[circle_count][][][];
+            circle_index = 0;
+            while (circle_index < circle_count)
             {
-                sphered_thincircleboards_coord_xy[num][0][0][i4] = new float[1][][];
-                sphered_thincircleboards_coord_xy[num][0][0][i4][0] = new float[3][];
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i4][0][0], sphered_thincircleboards_coord_xy[num - 3][0][0][i4][0][2]);
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i4][0][1], sphered_thincircleboards_coord_xy[num - 3][0][0][i4][0][1]);
-                flag = FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[num][0][0][i4][0][2], sphered_thincircleboards_coord_xy[num - 3][0][0][i4][0][0]);
+                sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index] = new float[1][][];
+                sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0] = new float[3][];
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][0], sphered_thincircleboards_coord_xy[kind_index - 3][0][0][circle_index][0][2]);
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][1], sphered_thincircleboards_coord_xy[kind_index - 3][0][0][circle_index][0][1]);
+                FigureUtilCommon.ArrayNewCopyFloat2(ref sphered_thincircleboards_coord_xy[kind_index][0][0][circle_index][0][2], sphered_thincircleboards_coord_xy[kind_index - 3][0][0][circle_index][0][0]);
                 sphered_thincircleboards_coord_xy_count = sphered_thincircleboards_coord_xy_count + 6;
-                i4++;
+                circle_index++;
             }
-            flag2 = true;
-            return flag2;
+            return true;
         }
 
         /// <summary>
@@ -201,119 +186,110 @@ namespace GraphicFigureTest
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool sphered_tubes_lines_xyz_generate(float[][][][][][][] sphered_tubes_peaks_xyz, int ido_count, int keido_count, int circle_count, int height_count, ref float[][][][][][][] sphered_tubes_lines_xyz, ref int sphered_tubes_lines_xyz_count)
         {
-            int num;
-            int num2;
-            int num3;
-            int num4;
-            int num5;
-            int num6;
-            int num7;
-            int num8;
-            int num10;
-            int num11;
-            int num12;
-            bool flag;
-            bool flag2;
+            int kind_index;
+            int ido_index;
+            int keido_index;
+            int height_index;
+            int circle_index;
             sphered_tubes_lines_xyz = new float[3][][][][][][];
             sphered_tubes_lines_xyz_count = 0;
-            num = 0;
-            num2 = 0;
-            num4 = 0;
-            sphered_tubes_lines_xyz[num] = new float[1][][][][][];
-            sphered_tubes_lines_xyz[num][num2] = new float[1][][][][];
-            sphered_tubes_lines_xyz[num][num2][num4] = new float[height_count][][][];
-            num7 = 0;
-            while (num7 < height_count)
+            kind_index = 0;
+            ido_index = 0;
+            keido_index = 0;
+            sphered_tubes_lines_xyz[kind_index] = new float[1][][][][][];
+            sphered_tubes_lines_xyz[kind_index][ido_index] = new float[1][][][][];
+            sphered_tubes_lines_xyz[kind_index][ido_index][keido_index] = new float[height_count][][][];
+            height_index = 0;
+            while (height_index < height_count)
             {
-                sphered_tubes_lines_xyz[num][num2][num4][num7] = new float[circle_count][][];
-                num12 = 0;
-                while (num12 < circle_count)
+                sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index] = new float[circle_count][][];
+                circle_index = 0;
+                while (circle_index < circle_count)
                 {
-                    sphered_tubes_lines_xyz[num][num2][num4][num7][num12] = new float[2][];
-                    flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num2][num4][num7][num12][0], sphered_tubes_peaks_xyz[0][0][0][num7][0][num12]);
+                    sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index] = new float[2][];
+                    FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][0], sphered_tubes_peaks_xyz[0][0][0][height_index][0][circle_index]);
                     // The last point on a ring is joined back to point 0, so each ring forms a
                     // closed loop of circle_count segments.
-                    if (num12 != (circle_count - 1))
+                    if (circle_index != (circle_count - 1))
                     {
-                        flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num2][num4][num7][num12][1], sphered_tubes_peaks_xyz[0][0][0][num7][0][num12 + 1]);
+                        FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][1], sphered_tubes_peaks_xyz[0][0][0][height_index][0][circle_index + 1]);
                     }
                     else
                     {
-                        flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num2][num4][num7][num12][1], sphered_tubes_peaks_xyz[0][0][0][num7][0][0]);
+                        FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][1], sphered_tubes_peaks_xyz[0][0][0][height_index][0][0]);
                     }
                     // Each segment adds 6 floats, which is 2 end points with 3 coordinates each.
                     sphered_tubes_lines_xyz_count = sphered_tubes_lines_xyz_count + 6;
-                    num12++;
+                    circle_index++;
                 }
-                num7++;
+                height_index++;
             }
-            num = 1;
+            kind_index = 1;
             // There are ido_count − 1 middle rows, the same as in the peak generator.
-            sphered_tubes_lines_xyz[num] = new float[ido_count - 1][][][][][];
-            num3 = 0;
-            while (num3 <= (ido_count - 2))
+            sphered_tubes_lines_xyz[kind_index] = new float[ido_count - 1][][][][][];
+            ido_index = 0;
+            while (ido_index <= (ido_count - 2))
             {
-                sphered_tubes_lines_xyz[num][num3] = new float[keido_count][][][][];
-                num5 = 0;
-                while (num5 < keido_count)
+                sphered_tubes_lines_xyz[kind_index][ido_index] = new float[keido_count][][][][];
+                keido_index = 0;
+                while (keido_index < keido_count)
                 {
-                    sphered_tubes_lines_xyz[num][num3][num5] = new float[height_count][][][];
-                    num8 = 0;
-                    while (num8 < height_count)
+                    sphered_tubes_lines_xyz[kind_index][ido_index][keido_index] = new float[height_count][][][];
+                    height_index = 0;
+                    while (height_index < height_count)
                     {
-                        sphered_tubes_lines_xyz[num][num3][num5][num8] = new float[circle_count][][];
-                        num11 = 0;
-                        while (num11 < circle_count)
+                        sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index] = new float[circle_count][][];
+                        circle_index = 0;
+                        while (circle_index < circle_count)
                         {
-                            sphered_tubes_lines_xyz[num][num3][num5][num8][num11] = new float[2][];
-                            flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num3][num5][num8][num11][0], sphered_tubes_peaks_xyz[1][num3][num5][num8][0][num11]);
-                            if (num11 != (circle_count - 1))
+                            sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index] = new float[2][];
+                            FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][0], sphered_tubes_peaks_xyz[1][ido_index][keido_index][height_index][0][circle_index]);
+                            if (circle_index != (circle_count - 1))
                             {
-                                flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num3][num5][num8][num11][1], sphered_tubes_peaks_xyz[1][num3][num5][num8][0][num11 + 1]);
+                                FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][1], sphered_tubes_peaks_xyz[1][ido_index][keido_index][height_index][0][circle_index + 1]);
                             }
                             else
                             {
-                                flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num3][num5][num8][num11][1], sphered_tubes_peaks_xyz[1][num3][num5][num8][0][0]);
+                                FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][1], sphered_tubes_peaks_xyz[1][ido_index][keido_index][height_index][0][0]);
                             }
                             sphered_tubes_lines_xyz_count = sphered_tubes_lines_xyz_count + 6;
-                            num11++;
+                            circle_index++;
                         }
-                        num8++;
+                        height_index++;
                     }
-                    num5++;
+                    keido_index++;
                 }
-                num3++;
+                ido_index++;
             }
-            num = 2;
-            num2 = 0;
-            num4 = 0;
-            sphered_tubes_lines_xyz[num] = new float[1][][][][][];
-            sphered_tubes_lines_xyz[num][num2] = new float[1][][][][];
-            sphered_tubes_lines_xyz[num][num2][num4] = new float[height_count][][][];
-            num6 = 0;
-            while (num6 < height_count)
+            kind_index = 2;
+            ido_index = 0;
+            keido_index = 0;
+            sphered_tubes_lines_xyz[kind_index] = new float[1][][][][][];
+            sphered_tubes_lines_xyz[kind_index][ido_index] = new float[1][][][][];
+            sphered_tubes_lines_xyz[kind_index][ido_index][keido_index] = new float[height_count][][][];
+            height_index = 0;
+            while (height_index < height_count)
             {
-                sphered_tubes_lines_xyz[num][num2][num4][num6] = new float[circle_count][][];
-                num10 = 0;
-                while (num10 < circle_count)
+                sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index] = new float[circle_count][][];
+                circle_index = 0;
+                while (circle_index < circle_count)
                 {
-                    sphered_tubes_lines_xyz[num][num2][num4][num6][num10] = new float[2][];
-                    flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num2][num4][num6][num10][0], sphered_tubes_peaks_xyz[2][0][0][num6][0][num10]);
-                    if (num10 != (circle_count - 1))
+                    sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index] = new float[2][];
+                    FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][0], sphered_tubes_peaks_xyz[2][0][0][height_index][0][circle_index]);
+                    if (circle_index != (circle_count - 1))
                     {
-                        flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num2][num4][num6][num10][1], sphered_tubes_peaks_xyz[2][0][0][num6][0][num10 + 1]);
+                        FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][1], sphered_tubes_peaks_xyz[2][0][0][height_index][0][circle_index + 1]);
                     }
                     else
                     {
-                        flag = FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[num][num2][num4][num6][num10][1], sphered_tubes_peaks_xyz[2][0][0][num6][0][0]);
+                        FigureUtilCommon.ArrayNewCopyFloat3(ref sphered_tubes_lines_xyz[kind_index][ido_index][keido_index][height_index][circle_index][1], sphered_tubes_peaks_xyz[2][0][0][height_index][0][0]);
                     }
                     sphered_tubes_lines_xyz_count = sphered_tubes_lines_xyz_count + 6;
-                    num10++;
+                    circle_index++;
                 }
-                num6++;
+                height_index++;
             }
-            flag2 = true;
-            return flag2;
+            return true;
         }
 
         /// <summary>
@@ -325,134 +301,123 @@ namespace GraphicFigureTest
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool sphered_tubes_peaks_xyz_generate(float r, float circle_r, float tube_height, int ido_mawari_count, int keido_mawari_count, int circle_count, int tube_height_count, ref float[][][][][][][] sphered_tubes_peaks_xyz, ref int sphered_tubes_peaks_xyz_count)
         {
-            int num;
-            float[][][][] singleArray;
-            int num3;
-            int num5 = 0;
-            int num6;
-            int num7;
+            int kind_index;
+            float[][][][] sphere_points;
+            int ido_index;
+            int ring_count = 0;
+            int height_index;
+            int keido_index;
             int sphereCount = 0;
-            float[] singleArray3;
-            float[] singleArray4;
-            bool flag2;
-            bool flag3;
-            float num8;
-            float num9;
-            float num10;
-            float num11;
+            bool result;
+            float height_step;
+            float point_x;
+            float point_y;
+            float point_z;
             float moveX = 0f;
             float moveY = 0f;
             float moveZ = 0f;
-            float[] singleArray5;
-            float[] singleArray6;
-            float[] singleArray7 = null;
-            singleArray6 = null;
-            singleArray5 = null;
+            float[] ring_centre;
             if (r <= 0f)
             {
-                flag2 = false;
+                result = false;
             }
             else if (circle_r <= 0f)
             {
-                flag2 = false;
+                result = false;
             }
             else if (ido_mawari_count <= 2)
             {
-                flag2 = false;
+                result = false;
             }
             else if (keido_mawari_count <= 2)
             {
-                flag2 = false;
+                result = false;
             }
             else if (circle_count <= 3)
             {
-                flag2 = false;
+                result = false;
             }
             else
             {
                 sphered_tubes_peaks_xyz_count = 0;
-                singleArray = new float[3][][][];
+                sphere_points = new float[3][][][];
                 // The sphere points come in three groups: the top pole, middle rows and the bottom
                 // pole. The tubes follow that same layout.
-                flag3 = ConstFigureCommon.get_peaks_sphere_at_starting_point(r, ido_mawari_count, keido_mawari_count, 0, ref singleArray, ref sphereCount);
+                ConstFigureCommon.get_peaks_sphere_at_starting_point(r, ido_mawari_count, keido_mawari_count, 0, ref sphere_points, ref sphereCount);
                 sphered_tubes_peaks_xyz = new float[3][][][][][][];
                 // This is the spacing between rings. For example, tube_height 1 and
                 // tube_height_count 4 give steps of 0.25 and rings at 0, 0.25, 0.5 and 0.75. The
                 // ring at the full height is never placed. When tube_height_count is 0 the step is
                 // infinite, but no rings are built.
-                num8 = tube_height / ((float) tube_height_count);
-                num = 0;
-                num9 = singleArray[num][0][0][0];
-                num10 = singleArray[num][0][0][1];
-                num11 = singleArray[num][0][0][2];
-                sphered_tubes_peaks_xyz[num] = new float[1][][][][][];
-                sphered_tubes_peaks_xyz[num][0] = new float[1][][][][];
-                sphered_tubes_peaks_xyz[num][0][0] = new float[tube_height_count][][][];
-                num6 = 0;
-                while (num6 < tube_height_count)
+                height_step = tube_height / tube_height_count;
+                kind_index = 0;
+                point_x = sphere_points[kind_index][0][0][0];
+                point_y = sphere_points[kind_index][0][0][1];
+                point_z = sphere_points[kind_index][0][0][2];
+                sphered_tubes_peaks_xyz[kind_index] = new float[1][][][][][];
+                sphered_tubes_peaks_xyz[kind_index][0] = new float[1][][][][];
+                sphered_tubes_peaks_xyz[kind_index][0][0] = new float[tube_height_count][][][];
+                height_index = 0;
+                while (height_index < tube_height_count)
                 {
                     // The top tube rises along +y from the pole point, and its rings are laid out
                     // clockwise.
-                    singleArray7 = new float[] { num9, (float) (num10 + (double) num8 * num6), num11 };
-                    singleArray5 = singleArray7;
-                    flag3 = ConstFigureCommon.get_peaks_random_point_flat_circle_watch_rotation(singleArray5, circle_r, circle_count, ref sphered_tubes_peaks_xyz[num][0][0][num6], ref num5);
-                    // num5 is written again on every call. The total adds up each ring's count as
-                    // it goes, so it must be read right after each call.
-                    sphered_tubes_peaks_xyz_count += num5;
-                    singleArray5 = null;
-                    num6++;
+                    ring_centre = new float[] { point_x, (float) (point_y + (double) height_step * height_index), point_z };
+                    ConstFigureCommon.get_peaks_random_point_flat_circle_watch_rotation(ring_centre, circle_r, circle_count, ref sphered_tubes_peaks_xyz[kind_index][0][0][height_index], ref ring_count);
+                    // ring_count is written again on every call. The total adds up each ring's
+                    // count as it goes, so it must be read right after each call.
+                    sphered_tubes_peaks_xyz_count += ring_count;
+                    height_index++;
                 }
-                num = 1;
-                sphered_tubes_peaks_xyz[num] = new float[ido_mawari_count - 1][][][][][];
-                num3 = 0;
-                while (num3 <= (ido_mawari_count - 2))
+                kind_index = 1;
+                sphered_tubes_peaks_xyz[kind_index] = new float[ido_mawari_count - 1][][][][][];
+                ido_index = 0;
+                while (ido_index <= (ido_mawari_count - 2))
                 {
-                    sphered_tubes_peaks_xyz[num][num3] = new float[keido_mawari_count][][][][];
-                    num7 = 0;
-                    while (num7 < keido_mawari_count)
+                    sphered_tubes_peaks_xyz[kind_index][ido_index] = new float[keido_mawari_count][][][][];
+                    keido_index = 0;
+                    while (keido_index < keido_mawari_count)
                     {
-                        num9 = singleArray[num][num3][num7][0];
-                        num10 = singleArray[num][num3][num7][1];
-                        num11 = singleArray[num][num3][num7][2];
-                        sphered_tubes_peaks_xyz[num][num3][num7] = new float[tube_height_count][][][];
-                        num6 = 0;
-                        while (num6 < tube_height_count)
+                        point_x = sphere_points[kind_index][ido_index][keido_index][0];
+                        point_y = sphere_points[kind_index][ido_index][keido_index][1];
+                        point_z = sphere_points[kind_index][ido_index][keido_index][2];
+                        sphered_tubes_peaks_xyz[kind_index][ido_index][keido_index] = new float[tube_height_count][][][];
+                        height_index = 0;
+                        while (height_index < tube_height_count)
                         {
-                            // A middle tube is moved num8·num6 along its own sphere point's
-                            // direction, so it stands out from the surface. The same moved point
-                            // is passed as both the centre and the direction of the ring.
-                            flag3 = ConstFigureCommon.get_points_from_starting_point_move_leng(num9, num10, num11, num8 * num6, ref moveX, ref moveY, ref moveZ);
-                            singleArray6 = new float[] { moveX, moveY, moveZ };
-                            singleArray4 = singleArray6;
-                            flag3 = ConstFigureCommon.get_peaks_circle_from_starting_point_random_rotation(singleArray4, singleArray4, circle_r, circle_count, ref sphered_tubes_peaks_xyz[num][num3][num7][num6], ref num5);
-                            sphered_tubes_peaks_xyz_count += num5;
-                            num6++;
+                            // A middle tube is moved height_step·height_index along its own sphere
+                            // point's direction, so it stands out from the surface. The same moved
+                            // point is passed as both the centre and the direction of the ring.
+                            ConstFigureCommon.get_points_from_starting_point_move_leng(point_x, point_y, point_z, height_step * height_index, ref moveX, ref moveY, ref moveZ);
+                            ring_centre = new float[] { moveX, moveY, moveZ };
+                            ConstFigureCommon.get_peaks_circle_from_starting_point_random_rotation(ring_centre, ring_centre, circle_r, circle_count, ref sphered_tubes_peaks_xyz[kind_index][ido_index][keido_index][height_index], ref ring_count);
+                            sphered_tubes_peaks_xyz_count += ring_count;
+                            height_index++;
                         }
-                        num7++;
+                        keido_index++;
                     }
-                    num3++;
+                    ido_index++;
                 }
-                num = 2;
-                sphered_tubes_peaks_xyz[num] = new float[1][][][][][];
-                sphered_tubes_peaks_xyz[num][0] = new float[1][][][][];
-                num9 = singleArray[num][0][0][0];
-                num10 = singleArray[num][0][0][1];
-                num11 = singleArray[num][0][0][2];
-                sphered_tubes_peaks_xyz[num][0][0] = new float[tube_height_count][][][];
-                num6 = 0;
-                while (num6 < tube_height_count)
+                kind_index = 2;
+                sphered_tubes_peaks_xyz[kind_index] = new float[1][][][][][];
+                sphered_tubes_peaks_xyz[kind_index][0] = new float[1][][][][];
+                point_x = sphere_points[kind_index][0][0][0];
+                point_y = sphere_points[kind_index][0][0][1];
+                point_z = sphere_points[kind_index][0][0][2];
+                sphered_tubes_peaks_xyz[kind_index][0][0] = new float[tube_height_count][][][];
+                height_index = 0;
+                while (height_index < tube_height_count)
                 {
                     // The bottom tube goes down along −y from the pole point, and its rings are
                     // laid out anticlockwise, the reverse of the top tube.
-                    singleArray7 = new float[] { num9, (float) (num10 - (double) num8 * num6), num11 };
-                    singleArray3 = singleArray7;
-                    flag3 = ConstFigureCommon.get_peaks_random_point_flat_circle_unti_watch_rotation(singleArray3, circle_r, circle_count, ref sphered_tubes_peaks_xyz[num][0][0][num6], ref num5);
-                    sphered_tubes_peaks_xyz_count += num5;
-                    num6++;
+                    ring_centre = new float[] { point_x, (float) (point_y - (double) height_step * height_index), point_z };
+                    ConstFigureCommon.get_peaks_random_point_flat_circle_unti_watch_rotation(ring_centre, circle_r, circle_count, ref sphered_tubes_peaks_xyz[kind_index][0][0][height_index], ref ring_count);
+                    sphered_tubes_peaks_xyz_count += ring_count;
+                    height_index++;
                 }
-                flag2 = true;
+                result = true;
             }
-            return flag2;
+            return result;
         }
     }
 }
