@@ -580,8 +580,6 @@ namespace GraphicFigureTest
 
 			sphere_peaks_xyz_count = 0;
 
-			sphere_peaks_xyz = new float[3][][][];
-
 			int i;
 			i = i_begin_point;
 			{
@@ -654,8 +652,6 @@ namespace GraphicFigureTest
             float keido_divide = (float)(Math.PI / ido_count);
 
             sphere_peaks_xyz_count = 0;
-
-            sphere_peaks_xyz = new float[3][][][];
 
             int i;
             i = i_begin_point;

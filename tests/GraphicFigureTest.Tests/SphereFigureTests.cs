@@ -133,6 +133,17 @@ namespace GraphicFigureTest.Tests
                     s.assert_one_texture_point_per_vertex(uv => uv[1] == 0 || uv[1] == 1);
                 }
             }
+            // From a start index on, both sphere builders fill the caller's array and keep its
+            // other slots.
+            float[][][] kept = new float[0][][];
+            float[][][][] at_start = { kept, null, null, null }, at_point = { kept, null, null, null };
+            int count = 0;
+            Assert.True(ConstFigureCommon.get_peaks_sphere_at_starting_point(1, 4, 8, 1, ref at_start, ref count));
+            Assert.True(ConstFigureCommon.get_peaks_sphere_at_random_point(0, 2, 0, 1, 4, 8, 1, ref at_point, ref count));
+            Assert.Same(kept, at_start[0]);
+            Assert.Same(kept, at_point[0]);
+            Assert.Equal(-1, at_start[3][0][0][1]);
+            Assert.Equal(1, at_point[3][0][0][1]);
         }
 
         [Fact]
