@@ -1794,8 +1794,9 @@ namespace GraphicFigureTest
 
         }
         /// <summary>
-        /// Slot 0 is the top at y b. Slot 1 holds ido_count rings whose y runs from b - b/ido_count
-        /// down to 0. The radius is a·√(1 - y²/b²), so the last ring has radius a.
+        /// Slot i_begin_point is the top, b above narrow_bottom_y_point. The next slot holds
+        /// ido_count rings whose height y above it runs from b - b/ido_count down to 0. The radius
+        /// is a·√(1 - y²/b²), so the last ring has radius a.
         /// </summary>
         public static bool get_peaks_halfellipticalball_upper_narrow_tatenaga(float a, float b, float narrow_bottom_y_point, int keido_count, int ido_count, int i_begin_point, ref float[][][][] halfellipticalball_peaks_xyz, ref int halfellipticalball_peaks_xyz_count)
         {
@@ -1814,14 +1815,14 @@ namespace GraphicFigureTest
             halfellipticalball_peaks_xyz_count = 0;
 
             {
-                i = 0;
+                i = i_begin_point;
                 {
                     halfellipticalball_peaks_xyz[i] = new float[1][][];
                     halfellipticalball_peaks_xyz[i][0] = new float[1][];
 
                     temp_point_xyz = new float[3];
                     temp_point_xyz[0] = 0;
-                    temp_point_xyz[1] = b;
+                    temp_point_xyz[1] = (float)(narrow_bottom_y_point + b);
                     temp_point_xyz[2] = 0;
 
                     halfellipticalball_peaks_xyz[i][0][0] = temp_point_xyz;
@@ -1830,7 +1831,7 @@ namespace GraphicFigureTest
                 }
             }
             {
-                i = 1;
+                i = i_begin_point + 1;
 
                 y = (float)(b - teiten_y_abs_divide);
 
@@ -1850,7 +1851,7 @@ namespace GraphicFigureTest
 
                         x = (float)(fi_r * Math.Sin(keido_divide * k));
                         temp_point_xyz[0] = x;
-                        temp_point_xyz[1] = (float)(y);
+                        temp_point_xyz[1] = (float)(narrow_bottom_y_point + y);
                         temp_point_xyz[2] = (float)(fi_r * Math.Cos(keido_divide * k));
 
                         halfellipticalball_peaks_xyz[i][j][k] = temp_point_xyz;
@@ -1963,7 +1964,7 @@ namespace GraphicFigureTest
 
 
             {
-                i = 0;
+                i = i_begin_point;
                 {
                     halfellipticalball_peaks_xyz[i] = new float[1][][];
                     halfellipticalball_peaks_xyz[i][0] = new float[1][];
@@ -1979,7 +1980,7 @@ namespace GraphicFigureTest
                 }
             }
             {
-                i = 1;
+                i = i_begin_point + 1;
 
                 y = teiten_y_abs_divide;
 

@@ -214,6 +214,20 @@ namespace GraphicFigureTest.Tests
                     s.assert_lines_on_triangles();
                 }
             }
+            // The tall and the wide upper builders fill the caller's array from the start index
+            // on, keep its other slots, and stand the half on the base height 3.
+            foreach (bool tall in new[] { true, false })
+            {
+                float[][][] kept = new float[0][][];
+                float[][][][] half = { kept, null, null };
+                int count = 0;
+                float b = tall ? 2 : 1;
+                Assert.True(tall ? ConstFigureCommon.get_peaks_halfellipticalball_upper_narrow_tatenaga(1, 2, 3, 8, 4, 1, ref half, ref count)
+                                 : ConstFigureCommon.get_peaks_halfellipticalball_upper_narrow_yokonaga(2, 1, 3, 8, 4, 1, ref half, ref count));
+                Assert.Same(kept, half[0]);
+                Assert.Equal(3 + b, half[1][0][0][1], 4);
+                Assert.All(half[2][3], p => Assert.Equal(3, p[1], 4));
+            }
         }
     }
 }
